@@ -1,0 +1,16 @@
+using System;
+
+namespace DortaTor.Protocols
+{
+	#region Protocol Direction Flags
+	/// <summary>
+	/// Bit flags; Read | Write means the protocol works both ways.
+	/// </summary>
+	[FlagsAttribute]
+	public enum ProtocolDirection
+	{
+		Read = 0x1,
+		Write = 0x2,
+	};
+	#endregion
+}
