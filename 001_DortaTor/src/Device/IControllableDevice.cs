@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using DortaTor.Protocols;
-using DortaTor.Device.Library;
 
 namespace DortaTor.Device
 {

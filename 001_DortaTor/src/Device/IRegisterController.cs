@@ -1,4 +1,3 @@
-using DortaTor.Device.Library;
 using DortaTor.Protocols;
 
 namespace DortaTor.Device

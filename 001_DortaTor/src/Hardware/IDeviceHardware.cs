@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using DortaTor.Device;
-using DortaTor.Device.Library;
 
 namespace DortaTor.Hardware
 {

@@ -9,6 +9,7 @@ namespace DortaTor.Protocols
 	[FlagsAttribute]
 	public enum ProtocolDirection
 	{
+		Undefined = 0,
 		Read = 0x1,
 		Write = 0x2,
 	};

@@ -1,0 +1,9 @@
+namespace DortaTor.Protocols
+{
+    /// <summary>
+    /// A serial communication protocol, described by its name and description.
+    /// </summary>
+    public interface IProtocol : IDescriptive
+    {
+    }
+}
