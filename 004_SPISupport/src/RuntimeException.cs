@@ -1,11 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ADI.Hardware;
-using ADI.Application;
-using HadBoard.BfDef;
-using HadBoard;
-using AdiCoreLib;
-using DoubleClickDemo;
 
 namespace SPISupport
 {

@@ -1,7 +1,4 @@
 using System;
-using ADI.Application;
-using ADI.Hardware;
-using ADI.Core;
 using System.Collections.Generic;
 
 namespace SPISupport

@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ADI.Hardware;
-using HadBoard.Hardware;
-using ADI.Application;
-using ADSPTools;
-using ADI.Core;
-using HadBoard.BfDef;
-using ADIMicro.Hardware.HadBoardDevice;
 
 namespace SPISupport
 {

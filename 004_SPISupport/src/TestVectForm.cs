@@ -728,7 +728,7 @@ namespace SPISupport
         {
             int readchansel = 0;
 
-            readchansel = ((ComboBox)sender).SelectedIndex;
+            readchansel = ((System.Windows.Forms.ComboBox)sender).SelectedIndex;
             // The read channel is one-hot across two bytes. ADC A-D set bits 0-3 of reg5index, ADC
             // E-H bits 0-3 of reg4index, AUX A-D bits 4-7 of reg5index, and AUX E-H bits 4-7 of
             // reg4index. The case numbers follow the ReadChCmbBx item order. Any other index

@@ -1,6 +1,5 @@
 using System;
 // added for Control dll:
-using ADI.Application.GUI.Widgets;
 using WindowsControlLibrary1;
 using System.Windows.Forms;
 using ADI.Scripting;

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using ADI.Scripting;
-using ADI.Scripting.CommandProcessors;
-using ADI.Scripting.Commands;
-using ADI.Scripting.Parameters;
 
 namespace SPISupport
 {

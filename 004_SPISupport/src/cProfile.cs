@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DortaTor;
-using DortaTor.Csharp;
 using System.CodeDom;
-using DortaTor.HardwareInterface;
 using System.Xml.XPath;
 
 namespace SPISupport

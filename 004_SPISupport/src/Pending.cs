@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+// Every missing member and type that a later issue writes is declared here once, with a body that
+// throws; each issue moves its members out with their real bodies (see ../shared/DESIGN.md).
+namespace SPISupport
+{
+    public class cMainWin : SPIBase.cMainWinBase
+    {
+        public cMainWin(cCtrlr owner)
+        {
+        }
+
+        public TabControl TabControl1
+        {
+            get { throw new NotImplementedException("cMainWin.TabControl1"); }
+        }
+
+        public void Init(string spicfgfilename)
+        {
+            throw new NotImplementedException("cMainWin.Init");
+        }
+
+        public void NewCfg()
+        {
+            throw new NotImplementedException("cMainWin.NewCfg");
+        }
+
+        public void NewCal()
+        {
+            throw new NotImplementedException("cMainWin.NewCal");
+        }
+
+        public void NewDUT()
+        {
+            throw new NotImplementedException("cMainWin.NewDUT");
+        }
+
+        public void WriteToStatusBar(string text, bool flag)
+        {
+            throw new NotImplementedException("cMainWin.WriteToStatusBar");
+        }
+
+        public void WriteToFPGAStatusBar(string text)
+        {
+            throw new NotImplementedException("cMainWin.WriteToFPGAStatusBar");
+        }
+
+        public void UpdateMWCaption()
+        {
+            throw new NotImplementedException("cMainWin.UpdateMWCaption");
+        }
+    }
+
+    public class MacroEditorDlg : Form
+    {
+        public void UpdateLBx()
+        {
+            throw new NotImplementedException("MacroEditorDlg.UpdateLBx");
+        }
+    }
+
+    public class SpiCtrlrCfgDlg : Form
+    {
+        public void SetFIFOChipSelect(short chipsel)
+        {
+            throw new NotImplementedException("SpiCtrlrCfgDlg.SetFIFOChipSelect");
+        }
+    }
+
+    public class UpdateStatusDlg : Form
+    {
+        public void ReFreshStrings(string action, string file, string source, string destination, string progress, string total, string timeleft)
+        {
+            throw new NotImplementedException("UpdateStatusDlg.ReFreshStrings");
+        }
+    }
+
+    public class RegMacroTestResultDlg : Form
+    {
+        public RegMacroTestResultDlg(List<ulong> invalidaddrs)
+        {
+            throw new NotImplementedException("RegMacroTestResultDlg");
+        }
+    }
+
+    public partial class cControl
+    {
+        public void ShowErrorWin(int errnum, string text, int buttonscode)
+        {
+            throw new NotImplementedException("cControl.ShowErrorWin");
+        }
+
+        public void SetRegs(ref cCtrl ctrl, ulong val, bool write, bool resetbtn, bool update)
+        {
+            throw new NotImplementedException("cControl.SetRegs");
+        }
+
+        public List<cRegister> ConvertCalToRegArray(cCal cal)
+        {
+            throw new NotImplementedException("cControl.ConvertCalToRegArray");
+        }
+
+        public cCal ConvertAllRegsToCal(string caller, bool all)
+        {
+            throw new NotImplementedException("cControl.ConvertAllRegsToCal");
+        }
+
+        public int ConvertCalToAllRegs(string caller, cCal cal, bool all)
+        {
+            throw new NotImplementedException("cControl.ConvertCalToAllRegs");
+        }
+
+        public void Any_Click(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("cControl.Any_Click");
+        }
+
+        public void PerformSelChAction(cCtrl ctrl, ulong val, int selindex)
+        {
+            throw new NotImplementedException("cControl.PerformSelChAction");
+        }
+
+        public int DetermineNumofBits(cCtrl ctrl)
+        {
+            throw new NotImplementedException("cControl.DetermineNumofBits");
+        }
+
+        public void AdjCtrlText(cCtrl ctrl, byte[] regbytes)
+        {
+            throw new NotImplementedException("cControl.AdjCtrlText");
+        }
+
+        public void SetInterfaceCtrl(cCtrl ctrl, ulong val, string text, int selindex)
+        {
+            throw new NotImplementedException("cControl.SetInterfaceCtrl");
+        }
+
+        public void PerformActuateCtrlAction(cCtrl ctrl, ulong val)
+        {
+            throw new NotImplementedException("cControl.PerformActuateCtrlAction");
+        }
+
+        public void PerformActuateMacroAction(cCtrl ctrl)
+        {
+            throw new NotImplementedException("cControl.PerformActuateMacroAction");
+        }
+
+        public cRegister FindReg(ulong addr)
+        {
+            throw new NotImplementedException("cControl.FindReg");
+        }
+
+        public ulong BinStrToDec(string binstr)
+        {
+            throw new NotImplementedException("cControl.BinStrToDec");
+        }
+
+        public string DecToBinStr(ulong val)
+        {
+            throw new NotImplementedException("cControl.DecToBinStr");
+        }
+
+        public string PadZeros(string str, int len)
+        {
+            throw new NotImplementedException("cControl.PadZeros");
+        }
+
+        public string Convert45IndecesToChanString()
+        {
+            throw new NotImplementedException("cControl.Convert45IndecesToChanString");
+        }
+
+        public bool CheckLimits(cCtrl ctrl)
+        {
+            throw new NotImplementedException("cControl.CheckLimits");
+        }
+
+        public void UpdateUserInterface()
+        {
+            throw new NotImplementedException("cControl.UpdateUserInterface");
+        }
+
+        public void UpdateUIAfterMacros()
+        {
+            throw new NotImplementedException("cControl.UpdateUIAfterMacros");
+        }
+
+        public void GetAllRegs(bool update)
+        {
+            throw new NotImplementedException("cControl.GetAllRegs");
+        }
+
+        public void WriteAllRegs()
+        {
+            throw new NotImplementedException("cControl.WriteAllRegs");
+        }
+
+        public void Set45Regs(bool update)
+        {
+            throw new NotImplementedException("cControl.Set45Regs");
+        }
+
+        public cRegister GetRegInfo(string ctrlname)
+        {
+            throw new NotImplementedException("cControl.GetRegInfo");
+        }
+
+        public int CheckRev(string rev, string filekind)
+        {
+            throw new NotImplementedException("cControl.CheckRev");
+        }
+
+        public void DeterminePollingState(object sender, object e)
+        {
+            throw new NotImplementedException("cControl.DeterminePollingState");
+        }
+
+        public void LoadCtrls(string caller, bool loadall, ulong regaddr)
+        {
+            throw new NotImplementedException("cControl.LoadCtrls");
+        }
+
+        public List<cCtrl> GetAllCtrls(string caller, ref List<cPage> pages, ref List<cPanel> panels, ref List<cGroup> groups)
+        {
+            throw new NotImplementedException("cControl.GetAllCtrls");
+        }
+    }
+
+    public partial class cFiles
+    {
+        public int ReadDeviceCal()
+        {
+            throw new NotImplementedException("cFiles.ReadDeviceCal");
+        }
+
+        public void SaveDeviceCal(string filename)
+        {
+            throw new NotImplementedException("cFiles.SaveDeviceCal");
+        }
+
+        public void WriteScriptToFile(bool writemode, bool success, ulong addr, byte[] data, string comment)
+        {
+            throw new NotImplementedException("cFiles.WriteScriptToFile");
+        }
+
+        public string ReadRegistryKey(string path, string name)
+        {
+            throw new NotImplementedException("cFiles.ReadRegistryKey");
+        }
+
+        public bool Decrypt(ref MemoryStream ms)
+        {
+            throw new NotImplementedException("cFiles.Decrypt");
+        }
+
+        public int DetermineNumofBits(int regcount, byte msb, byte lsb)
+        {
+            throw new NotImplementedException("cFiles.DetermineNumofBits");
+        }
+
+        public void AmendCtrl(cCtrl ctrl, string keyorval, List<cXMLAttr> attrs)
+        {
+            throw new NotImplementedException("cFiles.AmendCtrl");
+        }
+    }
+}
