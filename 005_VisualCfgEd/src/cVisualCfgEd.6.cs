@@ -7,7 +7,6 @@ using SPISupport;
 
 
 
-using tt = WindowsControlLibrary1.UserControl1;
 
 namespace VisualCfgEd
 {

@@ -9,21 +9,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Drawing;
 
-using sysConstants;
-using sysStartup;
-using sysSupport;
-using sysUtilities;
-using sysHelp;
-using sysConfiguration;
-using sysMessages;
-
-using VCfgInfo;
-using VCfgPage;
-using VCfgCalFile;
-using VCfgConstants;
-using VCfgGroups;
-using VCfgGlobalDefinitions;
-using VCfgInitialization;
 using WindowsControlLibrary1;
 
 using System.Runtime.InteropServices;
