@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using SPISupport;
 using Xunit;
 
 // The tests change the process's working folder and build WinForms windows: they run one at a time.
@@ -13,12 +18,16 @@ namespace SPITests
     public sealed class TestEnv : IDisposable
     {
         private readonly string dOldDir;
+        private readonly List<cCtrlr> dCtrlrs = new List<cCtrlr>();
 
         public TestEnv()
         {
             dOldDir = Environment.CurrentDirectory;
             Dir = Path.Combine(Path.GetTempPath(), "spitest" + Guid.NewGuid().ToString("N"));
             CopyDir(Path.Combine(RepoRoot, "data"), Dir);
+            // The program looks for its DLLs in its working folder.
+            foreach (string dll in new[] { "SPISupport3.dll", "VisualCfgEd.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dll), Path.Combine(Dir, dll));
             Environment.CurrentDirectory = Dir;
         }
 
@@ -35,6 +44,43 @@ namespace SPITests
             }
         }
 
+        /// <summary>
+        /// Starts the SPI program on a start-up file as SPIController does, with its script server
+        /// on a port of its own.
+        /// </summary>
+        public cCtrlr StartProgram(string startupfile)
+        {
+            cCtrlr ctrlr = new cCtrlr();
+            ctrlr.EWB = new SPIBase.cSPIExecBase();
+            ctrlr.EWB.TCPAddr = Port;
+            ctrlr.LoadMembers(startupfile);
+            dCtrlrs.Add(ctrlr);
+            return ctrlr;
+        }
+
+        /// <summary>
+        /// A free port on the loopback address.
+        /// </summary>
+        public static int Port
+        {
+            get
+            {
+                TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+                l.Start();
+                int port = ((IPEndPoint)l.LocalEndpoint).Port;
+                l.Stop();
+                return port;
+            }
+        }
+
+        /// <summary>
+        /// The window control of a device control, found by its name.
+        /// </summary>
+        public Control Ctrl(cCtrlr ctrlr, string name)
+        {
+            return ctrlr.Control.FindCtrl("SPISupport", name).Thectrl;
+        }
+
         private static void CopyDir(string src, string dest)
         {
             Directory.CreateDirectory(dest);
@@ -46,6 +92,8 @@ namespace SPITests
 
         public void Dispose()
         {
+            foreach (cCtrlr ctrlr in dCtrlrs)
+                ctrlr.MW.Dispose();
             Environment.CurrentDirectory = dOldDir;
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }

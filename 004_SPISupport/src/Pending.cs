@@ -7,22 +7,8 @@ using System.Windows.Forms;
 // throws; each issue moves its members out with their real bodies (see ../shared/DESIGN.md).
 namespace SPISupport
 {
-    public class cMainWin : SPIBase.cMainWinBase
+    public partial class cMainWin
     {
-        public cMainWin(cCtrlr owner)
-        {
-        }
-
-        public TabControl TabControl1
-        {
-            get { throw new NotImplementedException("cMainWin.TabControl1"); }
-        }
-
-        public void Init(string spicfgfilename)
-        {
-            throw new NotImplementedException("cMainWin.Init");
-        }
-
         public void NewCfg()
         {
             throw new NotImplementedException("cMainWin.NewCfg");
@@ -36,21 +22,6 @@ namespace SPISupport
         public void NewDUT()
         {
             throw new NotImplementedException("cMainWin.NewDUT");
-        }
-
-        public void WriteToStatusBar(string text, bool flag)
-        {
-            throw new NotImplementedException("cMainWin.WriteToStatusBar");
-        }
-
-        public void WriteToFPGAStatusBar(string text)
-        {
-            throw new NotImplementedException("cMainWin.WriteToFPGAStatusBar");
-        }
-
-        public void UpdateMWCaption()
-        {
-            throw new NotImplementedException("cMainWin.UpdateMWCaption");
         }
     }
 
@@ -88,11 +59,6 @@ namespace SPISupport
 
     public partial class cControl
     {
-        public void ShowErrorWin(int errnum, string text, int buttonscode)
-        {
-            throw new NotImplementedException("cControl.ShowErrorWin");
-        }
-
         public void SetRegs(ref cCtrl ctrl, ulong val, bool write, bool resetbtn, bool update)
         {
             throw new NotImplementedException("cControl.SetRegs");
@@ -106,11 +72,6 @@ namespace SPISupport
         public cCal ConvertAllRegsToCal(string caller, bool all)
         {
             throw new NotImplementedException("cControl.ConvertAllRegsToCal");
-        }
-
-        public int ConvertCalToAllRegs(string caller, cCal cal, bool all)
-        {
-            throw new NotImplementedException("cControl.ConvertCalToAllRegs");
         }
 
         public void Any_Click(object sender, EventArgs e)
@@ -208,19 +169,9 @@ namespace SPISupport
             throw new NotImplementedException("cControl.GetRegInfo");
         }
 
-        public int CheckRev(string rev, string filekind)
-        {
-            throw new NotImplementedException("cControl.CheckRev");
-        }
-
         public void DeterminePollingState(object sender, object e)
         {
             throw new NotImplementedException("cControl.DeterminePollingState");
-        }
-
-        public void LoadCtrls(string caller, bool loadall, ulong regaddr)
-        {
-            throw new NotImplementedException("cControl.LoadCtrls");
         }
 
         public List<cCtrl> GetAllCtrls(string caller, ref List<cPage> pages, ref List<cPanel> panels, ref List<cGroup> groups)
@@ -231,11 +182,6 @@ namespace SPISupport
 
     public partial class cFiles
     {
-        public int ReadDeviceCal()
-        {
-            throw new NotImplementedException("cFiles.ReadDeviceCal");
-        }
-
         public void SaveDeviceCal(string filename)
         {
             throw new NotImplementedException("cFiles.SaveDeviceCal");
@@ -256,14 +202,5 @@ namespace SPISupport
             throw new NotImplementedException("cFiles.Decrypt");
         }
 
-        public int DetermineNumofBits(int regcount, byte msb, byte lsb)
-        {
-            throw new NotImplementedException("cFiles.DetermineNumofBits");
-        }
-
-        public void AmendCtrl(cCtrl ctrl, string keyorval, List<cXMLAttr> attrs)
-        {
-            throw new NotImplementedException("cFiles.AmendCtrl");
-        }
     }
 }

@@ -180,6 +180,8 @@ namespace SPISupport
             dRevisions.DevCalRev = "0.0.0.3";
             // The Any_* handlers only act on chip selects in this list.
             dChipSelects = new List<short> { dChipSel };
+            // The program keeps its own files under the user's application-data folder.
+            Directory.CreateDirectory(dAppDataPath);
             dLocalNetworkAddr = Path.Combine(dAppDataPath, "Network");
             dLocalNetworkInstallerAddr = Path.Combine(dLocalNetworkAddr, "Installer");
             dUpdateFilename = Path.Combine(Path.Combine(dAppDataPath, dUpdateDirName), "Update.tmp");

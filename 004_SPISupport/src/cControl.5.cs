@@ -831,7 +831,7 @@ namespace SPISupport
                     ctrlval = ConvertRegsToCtrlVal(ctrl, regval, ref sample);
 
                     //stuff added for how cal file loads work
-                    thectrl.Text = ctrlval.ToString();
+                    thectrl.Text = ctrlval.ToString("X");
                     ctrl.Value = ctrlval;
                     ctrl.InitialValue = ctrlval;
 

@@ -781,15 +781,18 @@ namespace WindowsControlLibrary1
 					// so that the TrackBar draws itself
 					base.WndProc (ref m);   
 
-					// Create a Graphics object from the default window (device context)
-					IntPtr windowDC = _GetWindowDC(this.Handle);  
-					Graphics g = Graphics.FromHdc(windowDC);
+					// Create a Graphics object from the default window (device context). Where
+					// user32 is missing (Mono on Linux) the window's own Graphics serves.
+					bool win32 = Environment.OSVersion.Platform == PlatformID.Win32NT;
+					IntPtr windowDC = win32 ? _GetWindowDC(this.Handle) : IntPtr.Zero;
+					Graphics g = win32 ? Graphics.FromHdc(windowDC) : Graphics.FromHwnd(this.Handle);
 
 					// Draw our pretty thermometer line....
 					_DrawLine(g);
 
 					// Release our Graphics (device context)
-					_ReleaseDC(m.HWnd, windowDC);  
+					if (win32)
+						_ReleaseDC(m.HWnd, windowDC);
 					g.Dispose();
 					break;
 				default:

@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+
+namespace SPISupport
+{
+    /// <summary>
+    /// The channels' register images: filling them from a cal and showing them in the controls.
+    /// </summary>
+    public partial class cControl
+    {
+        /// <summary>
+        /// Every channel of the caller's trees, the cluster channels included.
+        /// </summary>
+        private List<cChannel> AllChannels(string caller)
+        {
+            cChannel global = null, adcbase = null, eng = null;
+            cCluster adc = null, aux = null, engadc = null, engaux = null;
+            FillChannelInfo(caller, ref global, ref adcbase, ref adc, ref aux, ref eng, ref engadc, ref engaux);
+
+            List<cChannel> chans = new List<cChannel> { global, adcbase };
+            chans.AddRange(adc.Channels);
+            chans.AddRange(aux.Channels);
+            chans.Add(eng);
+            chans.AddRange(engadc.Channels);
+            chans.AddRange(engaux.Channels);
+            return chans;
+        }
+
+        /// <summary>
+        /// Every control of the caller's trees: on pages, on panels, then in group boxes.
+        /// </summary>
+        private IEnumerable<cCtrl> AllCtrls(string caller)
+        {
+            foreach (cChannel chan in AllChannels(caller))
+            {
+                foreach (cPage page in chan.Pages)
+                {
+                    foreach (cCtrl ctrl in page.Ctrls)
+                        yield return ctrl;
+                    foreach (cPanel panel in page.Panels)
+                    {
+                        foreach (cCtrl ctrl in panel.Ctrls)
+                            yield return ctrl;
+                        foreach (cGroup group in panel.Groups)
+                            foreach (cCtrl ctrl in group.Ctrls)
+                                yield return ctrl;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The channel that a cal or cfg section names; for the channel-select sections the
+        /// channel is chosen later from the cluster.
+        /// </summary>
+        internal static cChannel SectionChannel(string header, cChannel global, cChannel adcbase, cCluster adc, cCluster aux,
+            cChannel eng, cCluster engadc, cCluster engaux, out cCluster cluster)
+        {
+            cluster = null;
+            switch (header)
+            {
+                case "GLOBAL": return global;
+                case "ADCBASE": return adcbase;
+                case "ENG": return eng;
+                case "ADCSELCH": cluster = adc; break;
+                case "AUXSELCH": cluster = aux; break;
+                case "ENGADCSELCH": cluster = engadc; break;
+                case "ENGAUXSELCH": cluster = engaux; break;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Fills the channels' registers from a cal: its Reg lines, by section, and in the
+        /// channel-select sections by the Channel line before them. With all set the registers are
+        /// replaced, otherwise updated and added to. Returns the number of lines that name no
+        /// channel.
+        /// </summary>
+        public int ConvertCalToAllRegs(string caller, cCal cal, bool all)
+        {
+            cChannel global = null, adcbase = null, eng = null;
+            cCluster adc = null, aux = null, engadc = null, engaux = null;
+            cCluster cluster = null;
+            cChannel chan = null;
+            int errors = 0;
+
+            FillChannelInfo(caller, ref global, ref adcbase, ref adc, ref aux, ref eng, ref engadc, ref engaux);
+            if (all)
+            {
+                foreach (cChannel c in AllChannels(caller))
+                    c.ClearRegs();
+            }
+
+            foreach (string line in cal.CalArray)
+            {
+                string trimmed = line.Trim();
+                List<cXMLAttr> attrs = cFiles.ParseCalLine(line);
+                if (trimmed.StartsWith("<Section "))
+                {
+                    chan = SectionChannel(attrs[0].Value, global, adcbase, adc, aux, eng, engadc, engaux, out cluster);
+                }
+                else if (trimmed.StartsWith("<Channel ") && cluster != null)
+                {
+                    Indexes inds = cluster.ConvertChannelName2Index(attrs[0].Value);
+                    chan = inds.channel != -1 ? cluster.Channels[inds.channel] : null;
+                }
+                else if (trimmed.StartsWith("<Reg "))
+                {
+                    if (chan == null)
+                    {
+                        errors++;
+                        continue;
+                    }
+                    SetCalReg(chan, Convert.ToUInt64(attrs[0].Value, 16), Convert.ToUInt64(attrs[1].Value, 16), attrs.Count > 2 ? attrs[2].Value : "");
+                }
+            }
+            return errors;
+        }
+
+        /// <summary>
+        /// Sets a register of the channel, adding it in address order when it is new: a control
+        /// over several registers reads them downward from its own.
+        /// </summary>
+        private static void SetCalReg(cChannel chan, ulong addr, ulong value, string desc)
+        {
+            int i = 0;
+            while (i < chan.Regs.Count && chan.Regs[i].Regaddr < addr)
+                i++;
+            if (i < chan.Regs.Count && chan.Regs[i].Regaddr == addr)
+                chan.Regs[i].Regval = value;
+            else
+                chan.Regs.Insert(i, new cRegister(addr, value, desc, 8));
+        }
+
+        /// <summary>
+        /// Shows the registers in the caller's controls: all of them, or only those on register
+        /// regaddr. Runs on the main window's thread.
+        /// </summary>
+        public void LoadCtrls(string caller, bool loadall, ulong regaddr)
+        {
+            if (caller == "SPISupport" && dCtrlr.MW.InvokeRequired)
+            {
+                dCtrlr.MW.Invoke(new LoadCtrlsDelegate(LoadCtrls), caller, loadall, regaddr);
+                return;
+            }
+            foreach (cCtrl ctrl in AllCtrls(caller))
+            {
+                LoadCtrlsSubPri(ctrl, loadall, regaddr);
+            }
+        }
+
+        /// <summary>
+        /// 0 when a file's revision fits this DLL: its last number is Cfg.CompMatch.
+        /// </summary>
+        public int CheckRev(string rev, string filekind)
+        {
+            int last;
+            if (int.TryParse(rev.Substring(rev.LastIndexOf('.') + 1), out last) && last == dCtrlr.Cfg.CompMatch)
+            {
+                return 0;
+            }
+            return 1;
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SPISupport;
+using WindowsControlLibrary1;
+using Xunit;
+
+namespace SPITests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartBuildsTheDevicePagesWithTheCalValues()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                Assert.True(ctrlr.ContinueLoading);
+
+                TabPage page = Assert.Single(ctrlr.MW.TabControl1.TabPages.Cast<TabPage>());
+                Assert.Equal("Global", page.Text);
+                cPanel panel = Assert.Single(ctrlr.Cfg.Global.Pages[0].Panels);
+                Assert.Equal(new[] { "Grp0001", "Grp0002" }, panel.Groups.Select(g => g.Thegroup.Name));
+                Assert.Equal(11, panel.Groups.Sum(g => g.Ctrls.Count));
+
+                // The cal gives register 14 the value 1, the second item of the switched list.
+                System.Windows.Forms.ComboBox mode = (System.Windows.Forms.ComboBox)env.Ctrl(ctrlr, "OutModeCmbBx");
+                Assert.Equal(new object[] { "Offset binary", "Twos complement", "Gray code", "Reserved" }, mode.Items.Cast<object>());
+                Assert.Equal("Twos complement", mode.Text);
+                Assert.True(((CheckBox)env.Ctrl(ctrlr, "PdwnChkBx")).Checked);
+                Assert.True(((RadioButton)env.Ctrl(ctrlr, "ClkDivRBtn4")).Checked);
+                Assert.False(((RadioButton)env.Ctrl(ctrlr, "ClkDivRBtn1")).Checked);
+                // Registers 10 and F: 2C then 01.
+                Assert.Equal("2C01", env.Ctrl(ctrlr, "GainTBx").Text);
+                Assert.Equal(0x15, ((SliderControl)env.Ctrl(ctrlr, "FineGainSldr")).Value);
+                Assert.Equal("SPIController - DevAR01.cfg - CSB1", ctrlr.MW.Text);
+            }
+        }
+
+        [Fact]
+        public void ReadSPICfgTellsWhetherTheStartUpFileAndItsDeviceCfgExist()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = new cCtrlr();
+                ctrlr.Cfg.SPICfgFilename = "SPI.cfg";
+                Assert.Equal(0, ctrlr.Files.ReadSPICfg());
+                Assert.Equal("Cfgs/DevAR01.cfg", ctrlr.Cfg.DeviceCfgFilename);
+
+                File.WriteAllText("Other.stp", File.ReadAllText("SPI.cfg").Replace("DevAR01.cfg", "Missing.cfg"));
+                ctrlr.Cfg.SPICfgFilename = "Other.stp";
+                Assert.Equal(1, ctrlr.Files.ReadSPICfg());
+                Assert.Equal("", ctrlr.Cfg.DeviceCfgFilename);
+
+                ctrlr.Cfg.SPICfgFilename = "None.stp";
+                Assert.Equal(2, ctrlr.Files.ReadSPICfg());
+            }
+        }
+    }
+}
