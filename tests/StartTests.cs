@@ -21,7 +21,7 @@ namespace SPITests
                 Assert.Equal("Global", page.Text);
                 cPanel panel = Assert.Single(ctrlr.Cfg.Global.Pages[0].Panels);
                 Assert.Equal(new[] { "Grp0001", "Grp0002" }, panel.Groups.Select(g => g.Thegroup.Name));
-                Assert.Equal(11, panel.Groups.Sum(g => g.Ctrls.Count));
+                Assert.Equal(12, panel.Groups.Sum(g => g.Ctrls.Count));
 
                 // The cal gives register 14 the value 1, the second item of the switched list.
                 System.Windows.Forms.ComboBox mode = (System.Windows.Forms.ComboBox)env.Ctrl(ctrlr, "OutModeCmbBx");
