@@ -89,11 +89,6 @@ namespace SPISupport
             throw new NotImplementedException("cControl.DetermineNumofBits");
         }
 
-        public void AdjCtrlText(cCtrl ctrl, byte[] regbytes)
-        {
-            throw new NotImplementedException("cControl.AdjCtrlText");
-        }
-
         public void SetInterfaceCtrl(cCtrl ctrl, ulong val, string text, int selindex)
         {
             throw new NotImplementedException("cControl.SetInterfaceCtrl");
