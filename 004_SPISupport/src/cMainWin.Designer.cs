@@ -23,12 +23,41 @@ namespace SPISupport
 
         private void InitializeComponent()
         {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.StatusTSSLbl = new System.Windows.Forms.ToolStripStatusLabel();
             this.FPGAStatusTSSLbl = new System.Windows.Forms.ToolStripStatusLabel();
+            this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolsTSMItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1016, 24);
+            this.menuStrip1.TabIndex = 2;
+            // 
+            // ToolsTSMItem
+            // 
+            this.ToolsTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.VisualCfgEdTSMItem});
+            this.ToolsTSMItem.Name = "ToolsTSMItem";
+            this.ToolsTSMItem.Size = new System.Drawing.Size(48, 20);
+            this.ToolsTSMItem.Text = "Tools";
+            // 
+            // VisualCfgEdTSMItem
+            // 
+            this.VisualCfgEdTSMItem.Enabled = false;
+            this.VisualCfgEdTSMItem.Name = "VisualCfgEdTSMItem";
+            this.VisualCfgEdTSMItem.Size = new System.Drawing.Size(180, 22);
+            this.VisualCfgEdTSMItem.Text = "Visual Cfg Editor";
+            this.VisualCfgEdTSMItem.Click += new System.EventHandler(this.VisualCfgEdTSMItem_Click);
             // 
             // tabControl1
             // 
@@ -67,9 +96,13 @@ namespace SPISupport
             this.ClientSize = new System.Drawing.Size(1016, 734);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "cMainWin";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "SPIController";
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -78,6 +111,9 @@ namespace SPISupport
 
         #endregion
 
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel StatusTSSLbl;

@@ -29,6 +29,7 @@ namespace SPISupport
         /// </summary>
         public void Init(string spicfgfilename)
         {
+            VisualCfgEdTSMItem.Enabled = dCtrlr.Cfg.VisualCfgEdIsAvailable;
             dCtrlr.Cfg.SPICfgFilename = spicfgfilename;
             // 1: the start-up file names no device cfg that exists; 2: there is no start-up file.
             if (dCtrlr.Files.ReadSPICfg() != 0)
@@ -67,6 +68,15 @@ namespace SPISupport
             Width = dCtrlr.Cfg.MainWinWt;
             Height = dCtrlr.Cfg.MainWinHt;
             UpdateMWCaption();
+        }
+
+        /// <summary>
+        /// Opens the visual cfg editor on this program's device.
+        /// </summary>
+        private void VisualCfgEdTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.LoadVisualCfgEd();
+            VisualCfgEdReflection.Instance.InvokeVisualCfgEdCtrlrMethod("Show");
         }
 
         /// <summary>
