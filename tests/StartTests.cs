@@ -19,9 +19,11 @@ namespace SPITests
 
                 TabPage page = Assert.Single(ctrlr.MW.TabControl1.TabPages.Cast<TabPage>());
                 Assert.Equal("Global", page.Text);
-                cPanel panel = Assert.Single(ctrlr.Cfg.Global.Pages[0].Panels);
-                Assert.Equal(new[] { "Grp0001", "Grp0002" }, panel.Groups.Select(g => g.Thegroup.Name));
-                Assert.Equal(12, panel.Groups.Sum(g => g.Ctrls.Count));
+                cPage dev = ctrlr.Cfg.Global.Pages[0];
+                Assert.Equal(new[] { "Pnl0001", "Pnl0002" }, dev.Panels.Select(p => p.Thepanel.Name));
+                Assert.Equal(new[] { 6, 5 }, dev.Panels.Select(p => p.Ctrls.Count));
+                cGroup grp = Assert.Single(dev.Panels[0].Groups);
+                Assert.Equal(3, grp.Ctrls.Count);
 
                 // The cal gives register 14 the value 1, the second item of the switched list.
                 System.Windows.Forms.ComboBox mode = (System.Windows.Forms.ComboBox)env.Ctrl(ctrlr, "OutModeCmbBx");

@@ -20,6 +20,16 @@ namespace SPITests
         private readonly string dOldDir;
         private readonly List<cCtrlr> dCtrlrs = new List<cCtrlr>();
 
+        static TestEnv()
+        {
+            // The program loads VisualCfgEd.dll from its working folder once per process. Loaded
+            // from the tests' own folder it is the assembly the tests reference.
+            string dir = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            typeof(cCtrlr).Assembly.GetType("SPISupport.VisualCfgEdReflection").GetMethod("CreateInstance").Invoke(null, null);
+            Environment.CurrentDirectory = dir;
+        }
+
         public TestEnv()
         {
             dOldDir = Environment.CurrentDirectory;
@@ -93,7 +103,12 @@ namespace SPITests
         public void Dispose()
         {
             foreach (cCtrlr ctrlr in dCtrlrs)
+            {
+                // The editor's slot is process-wide: clear it for the next program.
+                if (ctrlr.Cfg.VisualCfgEdCtrlr != null)
+                    ctrlr.Cfg.VisualCfgEdCtrlr = null;
                 ctrlr.MW.Dispose();
+            }
             Environment.CurrentDirectory = dOldDir;
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }

@@ -69,11 +69,6 @@ namespace SPISupport
             throw new NotImplementedException("cControl.ConvertCalToRegArray");
         }
 
-        public cCal ConvertAllRegsToCal(string caller, bool all)
-        {
-            throw new NotImplementedException("cControl.ConvertAllRegsToCal");
-        }
-
         public void Any_Click(object sender, EventArgs e)
         {
             throw new NotImplementedException("cControl.Any_Click");
@@ -169,10 +164,6 @@ namespace SPISupport
             throw new NotImplementedException("cControl.DeterminePollingState");
         }
 
-        public List<cCtrl> GetAllCtrls(string caller, ref List<cPage> pages, ref List<cPanel> panels, ref List<cGroup> groups)
-        {
-            throw new NotImplementedException("cControl.GetAllCtrls");
-        }
     }
 
     public partial class cFiles

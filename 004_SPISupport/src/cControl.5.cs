@@ -887,7 +887,9 @@ namespace SPISupport
                                 // not the register value itself. The highlight compares list
                                 // positions as well.
                                 ctrl.InitialValue = Convert.ToUInt32(ctrl.CtrlExtList[ctrl.SelCELIndex].Keys.IndexOf(ctrl.Value.ToString()));
-                                ((ComboBox)ctrl.Thectrl).DefaultSelectionIndex = ind;
+                                // The editor's combo boxes are plain ones, without a default entry.
+                                if (ctrl.Thectrl is ComboBox)
+                                    ((ComboBox)ctrl.Thectrl).DefaultSelectionIndex = ind;
 
                                 //stuff added for highlighting contols that have changed
                                 if (dCtrlr.Cfg.EnEng)

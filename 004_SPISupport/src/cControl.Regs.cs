@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace SPISupport
 {
@@ -47,6 +48,79 @@ namespace SPISupport
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Every control of the caller's trees, with their pages, panels and group boxes.
+        /// </summary>
+        public List<cCtrl> GetAllCtrls(string caller, ref List<cPage> pages, ref List<cPanel> panels, ref List<cGroup> groups)
+        {
+            foreach (cChannel chan in AllChannels(caller))
+            {
+                foreach (cPage page in chan.Pages)
+                {
+                    pages.Add(page);
+                    foreach (cPanel panel in page.Panels)
+                    {
+                        panels.Add(panel);
+                        groups.AddRange(panel.Groups);
+                    }
+                }
+            }
+            return new List<cCtrl>(AllCtrls(caller));
+        }
+
+        /// <summary>
+        /// The register image of the caller's trees as the lines of a cal file, the inverse of
+        /// ConvertCalToAllRegs: a section for each channel with registers, and in the
+        /// channel-select sections a Channel line before each channel's registers. Line 2 is a
+        /// comment that the saver names the file in. Both forms of the flag give the whole image.
+        /// </summary>
+        public cCal ConvertAllRegsToCal(string caller, bool all)
+        {
+            cChannel global = null, adcbase = null, eng = null;
+            cCluster adc = null, aux = null, engadc = null, engaux = null;
+            FillChannelInfo(caller, ref global, ref adcbase, ref adc, ref aux, ref eng, ref engadc, ref engaux);
+
+            cCal cal = new cCal();
+            cal.Desc = Path.GetFileNameWithoutExtension(dCtrlr.Cfg.CalFilename);
+            cal.Rev = dCtrlr.Cfg.Revisions.DevCalRev;
+            cal.CalArray.Add("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+            cal.CalArray.Add("<!-- " + Path.GetFileName(dCtrlr.Cfg.CalFilename) + " -->");
+            cal.CalArray.Add("<SPICal>");
+            cal.CalArray.Add("\t<Desc Parameter=\"" + cal.Desc + "\"/>");
+            cal.CalArray.Add("\t<Rev Parameter=\"" + cal.Rev + "\"/>");
+            AddCalSection(cal, "GLOBAL", null, global);
+            AddCalSection(cal, "ADCBASE", null, adcbase);
+            AddCalSection(cal, "ADCSELCH", adc, null);
+            AddCalSection(cal, "AUXSELCH", aux, null);
+            AddCalSection(cal, "ENG", null, eng);
+            AddCalSection(cal, "ENGADCSELCH", engadc, null);
+            AddCalSection(cal, "ENGAUXSELCH", engaux, null);
+            cal.CalArray.Add("</SPICal>");
+            return cal;
+        }
+
+        private static void AddCalSection(cCal cal, string header, cCluster cluster, cChannel chan)
+        {
+            List<cChannel> chans = cluster != null ? cluster.Channels : new List<cChannel> { chan };
+            if (!chans.Exists(c => c.Regs.Count > 0))
+            {
+                return;
+            }
+            cal.CalArray.Add("\t<Section Type=\"" + header + "\">");
+            foreach (cChannel c in chans)
+            {
+                if (cluster != null)
+                {
+                    cal.CalArray.Add("\t\t<Channel Name=\"" + c.Name + "\"/>");
+                }
+                foreach (cRegister reg in c.Regs)
+                {
+                    cal.CalArray.Add("\t\t<Reg Addr=\"" + reg.Regaddr.ToString("X") + "\" Value=\"" + reg.Regval.ToString("X") + "\" Desc=\"" + reg.Regcomment + "\"/>");
+                }
+            }
+            cal.CalArray.Add("\t</Section>");
         }
 
         /// <summary>
