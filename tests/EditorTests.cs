@@ -35,8 +35,8 @@ namespace SPITests
             {
                 VisualCfgEd.cCtrlr vce = OpenEditorOnShippedDevice(env.StartProgram("SPI.cfg"));
 
-                TreeNode page = Assert.Single(vce.MW.TreeView1.Nodes.Cast<TreeNode>());
-                Assert.Equal("GlobalPage001", page.Name);
+                Assert.Equal(new[] { "GlobalPage001", "GlobalPage002" }, vce.MW.TreeView1.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                TreeNode page = vce.MW.TreeView1.Nodes[0];
                 Assert.Equal(new[] { "Pnl0001", "Pnl0002" }, page.Nodes.Cast<TreeNode>().Select(n => n.Name));
                 TreeNode panel = page.Nodes[0];
                 Assert.Equal(new[] { "OutModeLbl", "OutModeCmbBx", "RangeLbl", "RangeCmbBx", "PdwnChkBx", "ResetBtn", "Grp0001" },
@@ -68,6 +68,7 @@ namespace SPITests
                 vce.Files.ReadPageCfg("DevAGlobalPage001.cfp");
 
                 cPage page = Assert.Single(vce.Cfg.Global.Pages);
+                Assert.Equal("GlobalPage001", page.Name);
                 Assert.Equal(3, page.Panels[0].Groups[0].Ctrls.Count);
                 cCtrl gain = page.Panels[1].Ctrls.Single(c => c.Name == "GainTBx");
                 Assert.Equal(0x10UL, gain.Regaddr);

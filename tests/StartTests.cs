@@ -17,11 +17,10 @@ namespace SPITests
                 cCtrlr ctrlr = env.StartProgram("SPI.cfg");
                 Assert.True(ctrlr.ContinueLoading);
 
-                TabPage page = Assert.Single(ctrlr.MW.TabControl1.TabPages.Cast<TabPage>());
-                Assert.Equal("Global", page.Text);
+                Assert.Equal(new[] { "Global", "Generic R/W" }, ctrlr.MW.TabControl1.TabPages.Cast<TabPage>().Select(p => p.Text));
                 cPage dev = ctrlr.Cfg.Global.Pages[0];
                 Assert.Equal(new[] { "Pnl0001", "Pnl0002" }, dev.Panels.Select(p => p.Thepanel.Name));
-                Assert.Equal(new[] { 6, 5 }, dev.Panels.Select(p => p.Ctrls.Count));
+                Assert.Equal(new[] { 6, 7 }, dev.Panels.Select(p => p.Ctrls.Count));
                 cGroup grp = Assert.Single(dev.Panels[0].Groups);
                 Assert.Equal(3, grp.Ctrls.Count);
 

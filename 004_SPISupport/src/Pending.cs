@@ -59,74 +59,9 @@ namespace SPISupport
 
     public partial class cControl
     {
-        public void SetRegs(ref cCtrl ctrl, ulong val, bool write, bool resetbtn, bool update)
-        {
-            throw new NotImplementedException("cControl.SetRegs");
-        }
-
         public List<cRegister> ConvertCalToRegArray(cCal cal)
         {
             throw new NotImplementedException("cControl.ConvertCalToRegArray");
-        }
-
-        public void Any_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("cControl.Any_Click");
-        }
-
-        public void PerformSelChAction(cCtrl ctrl, ulong val, int selindex)
-        {
-            throw new NotImplementedException("cControl.PerformSelChAction");
-        }
-
-        public int DetermineNumofBits(cCtrl ctrl)
-        {
-            throw new NotImplementedException("cControl.DetermineNumofBits");
-        }
-
-        public void SetInterfaceCtrl(cCtrl ctrl, ulong val, string text, int selindex)
-        {
-            throw new NotImplementedException("cControl.SetInterfaceCtrl");
-        }
-
-        public void PerformActuateCtrlAction(cCtrl ctrl, ulong val)
-        {
-            throw new NotImplementedException("cControl.PerformActuateCtrlAction");
-        }
-
-        public void PerformActuateMacroAction(cCtrl ctrl)
-        {
-            throw new NotImplementedException("cControl.PerformActuateMacroAction");
-        }
-
-        public cRegister FindReg(ulong addr)
-        {
-            throw new NotImplementedException("cControl.FindReg");
-        }
-
-        public ulong BinStrToDec(string binstr)
-        {
-            throw new NotImplementedException("cControl.BinStrToDec");
-        }
-
-        public string DecToBinStr(ulong val)
-        {
-            throw new NotImplementedException("cControl.DecToBinStr");
-        }
-
-        public string PadZeros(string str, int len)
-        {
-            throw new NotImplementedException("cControl.PadZeros");
-        }
-
-        public string Convert45IndecesToChanString()
-        {
-            throw new NotImplementedException("cControl.Convert45IndecesToChanString");
-        }
-
-        public bool CheckLimits(cCtrl ctrl)
-        {
-            throw new NotImplementedException("cControl.CheckLimits");
         }
 
         public void UpdateUserInterface()
@@ -154,11 +89,6 @@ namespace SPISupport
             throw new NotImplementedException("cControl.Set45Regs");
         }
 
-        public cRegister GetRegInfo(string ctrlname)
-        {
-            throw new NotImplementedException("cControl.GetRegInfo");
-        }
-
         public void DeterminePollingState(object sender, object e)
         {
             throw new NotImplementedException("cControl.DeterminePollingState");
@@ -171,11 +101,6 @@ namespace SPISupport
         public void SaveDeviceCal(string filename)
         {
             throw new NotImplementedException("cFiles.SaveDeviceCal");
-        }
-
-        public void WriteScriptToFile(bool writemode, bool success, ulong addr, byte[] data, string comment)
-        {
-            throw new NotImplementedException("cFiles.WriteScriptToFile");
         }
 
         public string ReadRegistryKey(string path, string name)

@@ -424,6 +424,138 @@ namespace SPISupport
         }
 
         /// <summary>
+        /// catches the click of check boxes, buttons, radio buttons and the slider's Exec and Read
+        /// buttons, and the buttons of the generic read/write cluster
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void Any_Click(object sender, EventArgs e)
+        {
+            short save_chan_sel = dCtrlr.Cfg.ChipSel;
+            foreach (short spi_dev in dCtrlr.Cfg.ChipSelects)
+            {
+                if (false == dCtrlr.Cfg.ChipSelectIsolation || spi_dev == save_chan_sel)
+                {
+                    ulong val = 0;
+                    dCtrlr.MW.WriteToStatusBar("", false);
+                    dCtrlr.Cfg.ChipSel = spi_dev;
+                    SPIInitFW(dCtrlr.Cfg.ChipSel);
+
+                    cCtrl fcn_ctrl = FindCtrl("SPISupport", ((Control)sender).Name);
+                    if (fcn_ctrl == null)
+                    {
+                        continue;
+                    }
+                    if (GenericClusterClick(fcn_ctrl.Name))
+                    {
+                        continue;
+                    }
+                    if (sender is CheckBox)
+                    {
+                        val = ((CheckBox)sender).Checked ? 1UL : 0UL;
+                    }
+                    else if (sender is RadioButton)
+                    {
+                        // Only the button that became checked acts; it stands for its weight.
+                        if (!((RadioButton)sender).Checked)
+                        {
+                            continue;
+                        }
+                        val = fcn_ctrl.Weight;
+                    }
+                    else if (sender is WindowsControlLibrary1.SliderControl)
+                    {
+                        WindowsControlLibrary1.SliderControl slider = (WindowsControlLibrary1.SliderControl)sender;
+                        // 2 is the Read button: the registers are read back and shown.
+                        if (slider.LastClickCtrl == 2)
+                        {
+                            ReadCtrlRegs(fcn_ctrl);
+                            LoadCtrls("SPISupport", false, fcn_ctrl.Regaddr);
+                            slider.ReadValue = fcn_ctrl.Value;
+                            continue;
+                        }
+                        val = (ulong)slider.Value;
+                    }
+                    else
+                    {
+                        val = fcn_ctrl.Weight;
+                    }
+
+                    if (fcn_ctrl.ValModifiers.Count > 0)
+                    {
+                        ModifyInputValue(fcn_ctrl);
+                    }
+                    if (fcn_ctrl.ChSel != null && fcn_ctrl.ChSel != "")
+                    {
+                        PerformSelChAction(fcn_ctrl, val, 0);
+                    }
+                    if (fcn_ctrl.FxNames.Contains("SetReg"))
+                    {
+                        SetRegs(ref fcn_ctrl, val, true, false, true);
+                    }
+                    if (fcn_ctrl.FxNames.Contains("ActuateCtrl"))
+                    {
+                        PerformActuateCtrlAction(fcn_ctrl, val);
+                    }
+                    if (fcn_ctrl.FxNames.Contains("ActuateMacro"))
+                    {
+                        PerformActuateMacroAction(fcn_ctrl);
+                    }
+                    if (dCtrlr.Cfg.EnEng)
+                    {
+                        HighlightControl(fcn_ctrl, fcn_ctrl.InitialValue, val);
+                    }
+                }
+            }
+            dCtrlr.Cfg.ChipSel = save_chan_sel;  // restore settings
+            if (false == dCtrlr.Cfg.ForceHdwTranslation)  // restore chipselect value on platform
+            {
+                dCtrlr.Control.SPIInitFW();
+            }
+        }
+
+        /// <summary>
+        /// The generic read/write cluster: its radio buttons pick the number format, its buttons
+        /// read or write the register that its address boxes name and list the transfer. True when
+        /// the control belongs to it.
+        /// </summary>
+        private bool GenericClusterClick(string name)
+        {
+            switch (name)
+            {
+                case "Bin0RBtn":
+                    dCtrlr.Cfg.GenericFormat = 0;
+                    return true;
+                case "Hex0RBtn":
+                    dCtrlr.Cfg.GenericFormat = 1;
+                    return true;
+                case "Dec0RBtn":
+                    dCtrlr.Cfg.GenericFormat = 2;
+                    return true;
+                case "GenWrite0Btn":
+                case "GenRead0Btn":
+                    break;
+                default:
+                    return false;
+            }
+            ulong addr = Convert.ToUInt64(FindCtrl("SPISupport", "GenHexAddr0TBx").Thectrl.Text, 16);
+            int len = dCtrlr.Cfg.GenericRegLen;
+            if (name == "GenWrite0Btn")
+            {
+                ulong data = Convert.ToUInt64(FindCtrl("SPISupport", "GenHexWriteVal0TBx").Thectrl.Text, 16);
+                SPIWriteEnc(addr, new DortaTor.BitVector(len, data).ToBytes(), len, "");
+                UpdateReadWriteToListBox(SPITransactionType.Write);
+            }
+            else
+            {
+                byte[] data = SPIReadEnc(addr, len, "", 0, 0);
+                SetGenericAddressReadWrite(new DortaTor.BitVector(len, data).Value, 0, GenericAddrReadWrite.Read);
+                UpdateReadWriteToListBox(SPITransactionType.Read);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// catches the control's mouse click event
         /// gives the clicked control the focus
         /// </summary>

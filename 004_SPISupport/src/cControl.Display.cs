@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using WindowsControlLibrary1;
 
@@ -25,6 +26,48 @@ namespace SPISupport
                         ctrl.Thectrl.Text += " " + ctrl.CtrlMods.Values[i];
                 }
             }
+        }
+
+        /// <summary>
+        /// A number from its binary text.
+        /// </summary>
+        public ulong BinStrToDec(string binstr)
+        {
+            return Convert.ToUInt64(binstr, 2);
+        }
+
+        /// <summary>
+        /// The binary text of a number.
+        /// </summary>
+        public string DecToBinStr(ulong val)
+        {
+            return Convert.ToString((long)val, 2);
+        }
+
+        /// <summary>
+        /// The text with zeros in front up to len characters.
+        /// </summary>
+        public string PadZeros(string str, int len)
+        {
+            return str.PadLeft(len, '0');
+        }
+
+        /// <summary>
+        /// The channels that the one-hot device indexes select: register 5 bits 0-3 are ADC A-D
+        /// and 4-7 AUX A-D, register 4 bits 0-3 are ADC E-H and 4-7 AUX E-H.
+        /// </summary>
+        public string Convert45IndecesToChanString()
+        {
+            List<string> chans = new List<string>();
+            for (int b = 0; b < 8; b++)
+            {
+                string kind = b < 4 ? "ADC " : "AUX ";
+                if ((dCtrlr.Cfg.Reg5Index & (1UL << b)) != 0)
+                    chans.Add(kind + (char)('A' + b % 4));
+                if ((dCtrlr.Cfg.Reg4Index & (1UL << b)) != 0)
+                    chans.Add(kind + (char)('E' + b % 4));
+            }
+            return string.Join(",", chans.ToArray());
         }
     }
 }

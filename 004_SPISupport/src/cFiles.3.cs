@@ -423,6 +423,16 @@ namespace SPISupport
                     MessageBox.Show("inds.page = " + Convert.ToInt32(ppind), "Index Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
+            // Wired once the cCtrl exists: a slider sets its registers on mouse up, and a label's
+            // text changes drive its modifiers.
+            if (CtrlType == "CSldr")
+            {
+                MyControl.MouseUp += new MouseEventHandler(dCtrlr.Control.Any_MouseUp);
+            }
+            if (CtrlType == "Lbl")
+            {
+                MyControl.TextChanged += new EventHandler(dCtrlr.Control.Any_TextChanged);
+            }
         }
     }
 }
