@@ -7,24 +7,6 @@ using System.Windows.Forms;
 // throws; each issue moves its members out with their real bodies (see ../shared/DESIGN.md).
 namespace SPISupport
 {
-    public partial class cMainWin
-    {
-        public void NewCfg()
-        {
-            throw new NotImplementedException("cMainWin.NewCfg");
-        }
-
-        public void NewCal()
-        {
-            throw new NotImplementedException("cMainWin.NewCal");
-        }
-
-        public void NewDUT()
-        {
-            throw new NotImplementedException("cMainWin.NewDUT");
-        }
-    }
-
     public class MacroEditorDlg : Form
     {
         public void UpdateLBx()
@@ -64,26 +46,6 @@ namespace SPISupport
             throw new NotImplementedException("cControl.ConvertCalToRegArray");
         }
 
-        public void UpdateUserInterface()
-        {
-            throw new NotImplementedException("cControl.UpdateUserInterface");
-        }
-
-        public void UpdateUIAfterMacros()
-        {
-            throw new NotImplementedException("cControl.UpdateUIAfterMacros");
-        }
-
-        public void GetAllRegs(bool update)
-        {
-            throw new NotImplementedException("cControl.GetAllRegs");
-        }
-
-        public void WriteAllRegs()
-        {
-            throw new NotImplementedException("cControl.WriteAllRegs");
-        }
-
         public void Set45Regs(bool update)
         {
             throw new NotImplementedException("cControl.Set45Regs");
@@ -98,11 +60,6 @@ namespace SPISupport
 
     public partial class cFiles
     {
-        public void SaveDeviceCal(string filename)
-        {
-            throw new NotImplementedException("cFiles.SaveDeviceCal");
-        }
-
         public string ReadRegistryKey(string path, string name)
         {
             throw new NotImplementedException("cFiles.ReadRegistryKey");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using DortaTor;
 
 namespace SPISupport
 {
@@ -221,6 +222,62 @@ namespace SPISupport
             {
                 LoadCtrlsSubPri(ctrl, loadall, regaddr);
             }
+        }
+
+        /// <summary>
+        /// Reads every register of the device into the register image; with update the controls
+        /// show them.
+        /// </summary>
+        public void GetAllRegs(bool update)
+        {
+            foreach (cChannel chan in AllChannels("SPISupport"))
+            {
+                foreach (cRegister reg in chan.Regs)
+                {
+                    reg.Regval = new BitVector(reg.RegLen, SPIReadEnc(reg.Regaddr, reg.RegLen, reg.Regcomment, 0, 0)).Value;
+                }
+            }
+            if (update)
+            {
+                LoadCtrls("SPISupport", true, 0);
+            }
+        }
+
+        /// <summary>
+        /// Writes every register of the image to the device.
+        /// </summary>
+        public void WriteAllRegs()
+        {
+            foreach (cChannel chan in AllChannels("SPISupport"))
+            {
+                foreach (cRegister reg in chan.Regs)
+                {
+                    SPIWriteEnc(reg.Regaddr, new BitVector(reg.RegLen, reg.Regval).ToBytes(), reg.RegLen, reg.Regcomment);
+                }
+            }
+        }
+
+        /// <summary>
+        /// After macros: when the device passes its read test (ReadTestReg holds ReadTestValue,
+        /// unless IgnoreReadTest), the controls show its registers.
+        /// </summary>
+        public void UpdateUserInterface()
+        {
+            if (!dCtrlr.Cfg.IgnoreReadTest
+                && new BitVector(8, SPIRead(dCtrlr.Cfg.ReadTestReg, 8)).Value != dCtrlr.Cfg.ReadTestValue)
+            {
+                dCtrlr.MW.WriteToStatusBar("The device failed its read test: the controls were not updated.", false);
+                return;
+            }
+            UpdateUIAfterMacros();
+        }
+
+        /// <summary>
+        /// After macros, without the device check: the controls show the device's registers.
+        /// </summary>
+        public void UpdateUIAfterMacros()
+        {
+            GetAllRegs(true);
         }
 
         /// <summary>

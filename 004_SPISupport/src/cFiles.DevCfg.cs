@@ -10,7 +10,7 @@ using WindowsControlLibrary1;
 namespace SPISupport
 {
     /// <summary>
-    /// Reading the device cfg and the device cal.
+    /// Reading the device cfg, reading and saving the device cal.
     /// </summary>
     public partial class cFiles
     {
@@ -306,6 +306,17 @@ namespace SPISupport
             dCtrlr.Control.LoadCtrls("SPISupport", true, 0);
             cControl.IsLoadFromCalFile = false;
             return ret;
+        }
+
+        /// <summary>
+        /// Saves the register image as a cal that ReadDeviceCal reads back.
+        /// </summary>
+        public void SaveDeviceCal(string filename)
+        {
+            cCal cal = dCtrlr.Control.ConvertAllRegsToCal("SPISupport", true);
+            // Line 2 names the file itself.
+            cal.CalArray[1] = "<!-- " + Path.GetFileName(filename) + " -->";
+            File.WriteAllLines(filename, cal.CalArray.ToArray());
         }
 
         /// <summary>

@@ -24,6 +24,15 @@ namespace SPISupport
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.FileTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OpenCfgTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.OpenCalTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SaveCalAsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SaveCfgAsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DeviceTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.NewDUTTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReadAllRegsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.WriteAllRegsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -37,11 +46,74 @@ namespace SPISupport
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.FileTSMItem,
+            this.DeviceTSMItem,
             this.ToolsTSMItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(1016, 24);
             this.menuStrip1.TabIndex = 2;
+            // 
+            // FileTSMItem
+            // 
+            this.FileTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.OpenCfgTSMItem,
+            this.OpenCalTSMItem,
+            this.SaveCalAsTSMItem,
+            this.SaveCfgAsTSMItem});
+            this.FileTSMItem.Name = "FileTSMItem";
+            this.FileTSMItem.Text = "File";
+            // 
+            // OpenCfgTSMItem
+            // 
+            this.OpenCfgTSMItem.Name = "OpenCfgTSMItem";
+            this.OpenCfgTSMItem.Text = "Open Device Cfg...";
+            this.OpenCfgTSMItem.Click += new System.EventHandler(this.OpenCfgTSMItem_Click);
+            // 
+            // OpenCalTSMItem
+            // 
+            this.OpenCalTSMItem.Name = "OpenCalTSMItem";
+            this.OpenCalTSMItem.Text = "Open Cal...";
+            this.OpenCalTSMItem.Click += new System.EventHandler(this.OpenCalTSMItem_Click);
+            // 
+            // SaveCalAsTSMItem
+            // 
+            this.SaveCalAsTSMItem.Name = "SaveCalAsTSMItem";
+            this.SaveCalAsTSMItem.Text = "Save Cal As...";
+            this.SaveCalAsTSMItem.Click += new System.EventHandler(this.SaveCalAsTSMItem_Click);
+            // 
+            // SaveCfgAsTSMItem
+            // 
+            this.SaveCfgAsTSMItem.Name = "SaveCfgAsTSMItem";
+            this.SaveCfgAsTSMItem.Text = "Save Cfg As...";
+            this.SaveCfgAsTSMItem.Click += new System.EventHandler(this.SaveCfgAsTSMItem_Click);
+            // 
+            // DeviceTSMItem
+            // 
+            this.DeviceTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.NewDUTTSMItem,
+            this.ReadAllRegsTSMItem,
+            this.WriteAllRegsTSMItem});
+            this.DeviceTSMItem.Name = "DeviceTSMItem";
+            this.DeviceTSMItem.Text = "Device";
+            // 
+            // NewDUTTSMItem
+            // 
+            this.NewDUTTSMItem.Name = "NewDUTTSMItem";
+            this.NewDUTTSMItem.Text = "New DUT";
+            this.NewDUTTSMItem.Click += new System.EventHandler(this.NewDUTTSMItem_Click);
+            // 
+            // ReadAllRegsTSMItem
+            // 
+            this.ReadAllRegsTSMItem.Name = "ReadAllRegsTSMItem";
+            this.ReadAllRegsTSMItem.Text = "Read All Registers";
+            this.ReadAllRegsTSMItem.Click += new System.EventHandler(this.ReadAllRegsTSMItem_Click);
+            // 
+            // WriteAllRegsTSMItem
+            // 
+            this.WriteAllRegsTSMItem.Name = "WriteAllRegsTSMItem";
+            this.WriteAllRegsTSMItem.Text = "Write All Registers";
+            this.WriteAllRegsTSMItem.Click += new System.EventHandler(this.WriteAllRegsTSMItem_Click);
             // 
             // ToolsTSMItem
             // 
@@ -101,6 +173,7 @@ namespace SPISupport
             this.Name = "cMainWin";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "SPIController";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.cMainWin_FormClosing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
@@ -112,6 +185,15 @@ namespace SPISupport
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem FileTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem OpenCfgTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem OpenCalTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem SaveCalAsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem SaveCfgAsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem DeviceTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem NewDUTTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem ReadAllRegsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem WriteAllRegsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
         private System.Windows.Forms.TabControl tabControl1;

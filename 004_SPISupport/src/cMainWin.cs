@@ -46,16 +46,24 @@ namespace SPISupport
                 dCtrlr.Cfg.DeviceCfgFilename = fd.FileName;
             }
 
+            dCtrlr.ContinueLoading = LoadDevCfg();
+            SaveCfgAsTSMItem.Visible = dCtrlr.Cfg.EnCfgSaveAsMItem;
+        }
+
+        /// <summary>
+        /// Loads Cfg.DeviceCfgFilename: checks it and the DLL its revision asks for, builds its
+        /// pages, reads its cal and finds the board. False when the cfg can't be used.
+        /// </summary>
+        private bool LoadDevCfg()
+        {
             if (dCtrlr.Files.CheckCfgFormat(dCtrlr.Cfg.DeviceCfgFilename) == -1)
             {
-                dCtrlr.ContinueLoading = false;
-                return;
+                return false;
             }
             if (!dCtrlr.Files.ConfirmRequestedDLL(dCtrlr.Cfg.DeviceCfgFilename))
             {
                 dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgCheckFailed, dCtrlr.Cfg.DeviceCfgFilename, 1);
-                dCtrlr.ContinueLoading = false;
-                return;
+                return false;
             }
 
             dCtrlr.Files.ReadDevCfg(dCtrlr.Cfg.DeviceCfgFilename);
@@ -68,6 +76,135 @@ namespace SPISupport
             Width = dCtrlr.Cfg.MainWinWt;
             Height = dCtrlr.Cfg.MainWinHt;
             UpdateMWCaption();
+            return true;
+        }
+
+        /// <summary>
+        /// Drops the pages, controls and registers of the device and loads Cfg.DeviceCfgFilename
+        /// as the start does.
+        /// </summary>
+        public void NewCfg()
+        {
+            foreach (TabPage page in tabControl1.TabPages)
+            {
+                page.Dispose();
+            }
+            tabControl1.TabPages.Clear();
+            dCtrlr.Control.TrackedControls.Clear();
+            dCtrlr.Cfg.Global.Clear();
+            dCtrlr.Cfg.ADCBase.Clear();
+            dCtrlr.Cfg.ADC.Clear();
+            dCtrlr.Cfg.AUX.Clear();
+            dCtrlr.Cfg.Eng.Clear();
+            dCtrlr.Cfg.EngADC.Clear();
+            dCtrlr.Cfg.EngAUX.Clear();
+            LoadDevCfg();
+        }
+
+        /// <summary>
+        /// Reads the cal Cfg.CalFilename into the controls and writes it to the board.
+        /// </summary>
+        public void NewCal()
+        {
+            if (dCtrlr.Files.ReadDeviceCal() == 0)
+            {
+                dCtrlr.Control.WriteAllRegs();
+            }
+        }
+
+        /// <summary>
+        /// Sets up a new device: resets it through the soft-reset control, writes every register
+        /// and runs the macros marked for a new device, each unless the device cfg says not to,
+        /// then shows the device's registers.
+        /// </summary>
+        public void NewDUT()
+        {
+            if (!dCtrlr.Cfg.PerformNewDUT)
+            {
+                return;
+            }
+            cCtrl reset = dCtrlr.Control.FindCtrl("SPISupport", "ResetBtn");
+            if (!dCtrlr.Cfg.IgnoreResetDuringNewDUT && reset != null)
+            {
+                dCtrlr.Control.SetRegs(ref reset, 1, true, true, false);
+            }
+            if (!dCtrlr.Cfg.IgnoreWriteAllRegs)
+            {
+                dCtrlr.Control.WriteAllRegs();
+            }
+            dCtrlr.Control.RunMacros(true);
+            dCtrlr.Control.GetAllRegs(true);
+        }
+
+        private void OpenCfgTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new OpenFileDialog(), "Device cfg files (*.cfg)|*.cfg");
+            if (file != null)
+            {
+                dCtrlr.Cfg.DeviceCfgFilename = file;
+                NewCfg();
+            }
+        }
+
+        private void OpenCalTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new OpenFileDialog(), "Device cal files (*.cal)|*.cal");
+            if (file != null)
+            {
+                dCtrlr.Cfg.CalFilename = file;
+                NewCal();
+            }
+        }
+
+        private void SaveCalAsTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new SaveFileDialog(), "Device cal files (*.cal)|*.cal");
+            if (file != null)
+            {
+                dCtrlr.Files.SaveDeviceCal(file);
+            }
+        }
+
+        private void SaveCfgAsTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new SaveFileDialog(), "Device cfg files (*.cfg)|*.cfg");
+            if (file != null)
+            {
+                dCtrlr.Files.SaveDeviceCfg(file);
+            }
+        }
+
+        /// <summary>
+        /// The file the user picks in the device folder, null when cancelled.
+        /// </summary>
+        private string AskFile(FileDialog fd, string filter)
+        {
+            fd.Filter = filter + "|All files (*.*)|*.*";
+            fd.InitialDirectory = dCtrlr.Cfg.DevCfgsPath;
+            return fd.ShowDialog() == DialogResult.OK ? fd.FileName : null;
+        }
+
+        private void NewDUTTSMItem_Click(object sender, EventArgs e)
+        {
+            NewDUT();
+        }
+
+        private void ReadAllRegsTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.GetAllRegs(true);
+        }
+
+        private void WriteAllRegsTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.WriteAllRegs();
+        }
+
+        /// <summary>
+        /// The start-up file keeps the device cfg now in use.
+        /// </summary>
+        private void cMainWin_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            dCtrlr.Files.SaveSPICfg();
         }
 
         /// <summary>
