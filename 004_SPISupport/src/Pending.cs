@@ -7,14 +7,6 @@ using System.Windows.Forms;
 // throws; each issue moves its members out with their real bodies (see ../shared/DESIGN.md).
 namespace SPISupport
 {
-    public class MacroEditorDlg : Form
-    {
-        public void UpdateLBx()
-        {
-            throw new NotImplementedException("MacroEditorDlg.UpdateLBx");
-        }
-    }
-
     public class SpiCtrlrCfgDlg : Form
     {
         public void SetFIFOChipSelect(short chipsel)
@@ -28,14 +20,6 @@ namespace SPISupport
         public void ReFreshStrings(string action, string file, string source, string destination, string progress, string total, string timeleft)
         {
             throw new NotImplementedException("UpdateStatusDlg.ReFreshStrings");
-        }
-    }
-
-    public class RegMacroTestResultDlg : Form
-    {
-        public RegMacroTestResultDlg(List<ulong> invalidaddrs)
-        {
-            throw new NotImplementedException("RegMacroTestResultDlg");
         }
     }
 
@@ -63,11 +47,6 @@ namespace SPISupport
         public string ReadRegistryKey(string path, string name)
         {
             throw new NotImplementedException("cFiles.ReadRegistryKey");
-        }
-
-        public bool Decrypt(ref MemoryStream ms)
-        {
-            throw new NotImplementedException("cFiles.Decrypt");
         }
 
     }

@@ -33,6 +33,9 @@ namespace SPISupport
             this.NewDUTTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ReadAllRegsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.WriteAllRegsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.MacrosTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.RunMacrosTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LaunchMacroEditorMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -48,6 +51,7 @@ namespace SPISupport
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.FileTSMItem,
             this.DeviceTSMItem,
+            this.MacrosTSMItem,
             this.ToolsTSMItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -62,6 +66,7 @@ namespace SPISupport
             this.SaveCalAsTSMItem,
             this.SaveCfgAsTSMItem});
             this.FileTSMItem.Name = "FileTSMItem";
+            this.FileTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.FileTSMItem.Text = "File";
             // 
             // OpenCfgTSMItem
@@ -95,6 +100,7 @@ namespace SPISupport
             this.ReadAllRegsTSMItem,
             this.WriteAllRegsTSMItem});
             this.DeviceTSMItem.Name = "DeviceTSMItem";
+            this.DeviceTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.DeviceTSMItem.Text = "Device";
             // 
             // NewDUTTSMItem
@@ -115,17 +121,38 @@ namespace SPISupport
             this.WriteAllRegsTSMItem.Text = "Write All Registers";
             this.WriteAllRegsTSMItem.Click += new System.EventHandler(this.WriteAllRegsTSMItem_Click);
             // 
+            // MacrosTSMItem
+            // 
+            this.MacrosTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.RunMacrosTSMItem,
+            this.LaunchMacroEditorMItem});
+            this.MacrosTSMItem.Name = "MacrosTSMItem";
+            this.MacrosTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
+            this.MacrosTSMItem.Text = "Macros";
+            // 
+            // RunMacrosTSMItem
+            // 
+            this.RunMacrosTSMItem.Name = "RunMacrosTSMItem";
+            this.RunMacrosTSMItem.Text = "Run Macros";
+            this.RunMacrosTSMItem.Click += new System.EventHandler(this.RunMacrosTSMItem_Click);
+            // 
+            // LaunchMacroEditorMItem
+            // 
+            this.LaunchMacroEditorMItem.Name = "LaunchMacroEditorMItem";
+            this.LaunchMacroEditorMItem.Text = "Macro Editor";
+            this.LaunchMacroEditorMItem.Click += new System.EventHandler(this.LaunchMacroEditorMItem_Click);
+            // 
             // ToolsTSMItem
             // 
             this.ToolsTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.VisualCfgEdTSMItem});
             this.ToolsTSMItem.Name = "ToolsTSMItem";
+            this.ToolsTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.ToolsTSMItem.Size = new System.Drawing.Size(48, 20);
             this.ToolsTSMItem.Text = "Tools";
             // 
             // VisualCfgEdTSMItem
             // 
-            this.VisualCfgEdTSMItem.Enabled = false;
             this.VisualCfgEdTSMItem.Name = "VisualCfgEdTSMItem";
             this.VisualCfgEdTSMItem.Size = new System.Drawing.Size(180, 22);
             this.VisualCfgEdTSMItem.Text = "Visual Cfg Editor";
@@ -194,6 +221,9 @@ namespace SPISupport
         private System.Windows.Forms.ToolStripMenuItem NewDUTTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ReadAllRegsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem WriteAllRegsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem MacrosTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem RunMacrosTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem LaunchMacroEditorMItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
         private System.Windows.Forms.TabControl tabControl1;

@@ -29,7 +29,6 @@ namespace SPISupport
         /// </summary>
         public void Init(string spicfgfilename)
         {
-            VisualCfgEdTSMItem.Enabled = dCtrlr.Cfg.VisualCfgEdIsAvailable;
             dCtrlr.Cfg.SPICfgFilename = spicfgfilename;
             // 1: the start-up file names no device cfg that exists; 2: there is no start-up file.
             if (dCtrlr.Files.ReadSPICfg() != 0)
@@ -68,6 +67,10 @@ namespace SPISupport
 
             dCtrlr.Files.ReadDevCfg(dCtrlr.Cfg.DeviceCfgFilename);
             dCtrlr.Files.ReadDeviceCal();
+            if (!string.IsNullOrEmpty(dCtrlr.Cfg.MacroGroupFilename))
+            {
+                dCtrlr.Files.ReadMacroGrp(dCtrlr.Cfg.MacroGroupFilename);
+            }
             dCtrlr.Control.FindDevices();
             dCtrlr.Control.SPIInitFW();
 
@@ -98,6 +101,7 @@ namespace SPISupport
             dCtrlr.Cfg.Eng.Clear();
             dCtrlr.Cfg.EngADC.Clear();
             dCtrlr.Cfg.EngAUX.Clear();
+            dCtrlr.Cfg.MacroGroupFilename = null;
             LoadDevCfg();
         }
 
@@ -182,6 +186,32 @@ namespace SPISupport
             fd.Filter = filter + "|All files (*.*)|*.*";
             fd.InitialDirectory = dCtrlr.Cfg.DevCfgsPath;
             return fd.ShowDialog() == DialogResult.OK ? fd.FileName : null;
+        }
+
+        /// <summary>
+        /// A menu's items that Cfg.MenuInhibitorsList names are disabled.
+        /// </summary>
+        private void Menu_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripItem item in ((ToolStripMenuItem)sender).DropDownItems)
+            {
+                item.Enabled = !dCtrlr.Cfg.MenuInhibitorsList.Contains(item.Name)
+                    && (item != VisualCfgEdTSMItem || dCtrlr.Cfg.VisualCfgEdIsAvailable);
+            }
+        }
+
+        private void RunMacrosTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.RunMacros(false);
+        }
+
+        private void LaunchMacroEditorMItem_Click(object sender, EventArgs e)
+        {
+            if (dCtrlr.Cfg.MacroEditorDlg == null)
+            {
+                dCtrlr.Cfg.MacroEditorDlg = new MacroEditorDlg(dCtrlr);
+            }
+            dCtrlr.Cfg.MacroEditorDlg.Show();
         }
 
         private void NewDUTTSMItem_Click(object sender, EventArgs e)
