@@ -25,16 +25,6 @@ namespace SPISupport
 
     public partial class cControl
     {
-        public List<cRegister> ConvertCalToRegArray(cCal cal)
-        {
-            throw new NotImplementedException("cControl.ConvertCalToRegArray");
-        }
-
-        public void Set45Regs(bool update)
-        {
-            throw new NotImplementedException("cControl.Set45Regs");
-        }
-
         public void DeterminePollingState(object sender, object e)
         {
             throw new NotImplementedException("cControl.DeterminePollingState");

@@ -281,6 +281,47 @@ namespace SPISupport
         }
 
         /// <summary>
+        /// The registers of a cal's Reg lines, in the cal's order.
+        /// </summary>
+        public List<cRegister> ConvertCalToRegArray(cCal cal)
+        {
+            List<cRegister> regs = new List<cRegister>();
+            foreach (string line in cal.CalArray)
+            {
+                if (line.Trim().StartsWith("<Reg "))
+                {
+                    List<cXMLAttr> attrs = cFiles.ParseCalLine(line);
+                    regs.Add(new cRegister(Convert.ToUInt64(attrs[0].Value, 16), Convert.ToUInt64(attrs[1].Value, 16), attrs.Count > 2 ? attrs[2].Value : "", 8));
+                }
+            }
+            return regs;
+        }
+
+        /// <summary>
+        /// Writes the device indexes Cfg.Reg4Index and Reg5Index to their registers, 4 and 5, or
+        /// 9 and 8 with the new SPI protocol; with update the controls on them show them.
+        /// </summary>
+        public void Set45Regs(bool update)
+        {
+            ulong regB = dCtrlr.Cfg.NewSPIProtocol ? 9UL : 4UL;
+            ulong regA = dCtrlr.Cfg.NewSPIProtocol ? 8UL : 5UL;
+            SPIWriteEnc(regB, new byte[] { (byte)dCtrlr.Cfg.Reg4Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_secondary" : "device_index_B");
+            SPIWriteEnc(regA, new byte[] { (byte)dCtrlr.Cfg.Reg5Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_primary" : "device_index_A");
+            if (update)
+            {
+                foreach (ulong addr in new[] { regB, regA })
+                {
+                    cRegister reg = FindReg(addr);
+                    if (reg != null)
+                    {
+                        reg.Regval = addr == regB ? dCtrlr.Cfg.Reg4Index : dCtrlr.Cfg.Reg5Index;
+                        LoadCtrls("SPISupport", false, addr);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// 0 when a file's revision fits this DLL: its last number is Cfg.CompMatch.
         /// </summary>
         public int CheckRev(string rev, string filekind)

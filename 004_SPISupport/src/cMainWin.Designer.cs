@@ -36,6 +36,10 @@ namespace SPISupport
             this.MacrosTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.RunMacrosTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LaunchMacroEditorMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CalDiffTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TestVectTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ScriptFilesTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CryptologyTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -145,11 +149,39 @@ namespace SPISupport
             // ToolsTSMItem
             // 
             this.ToolsTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.VisualCfgEdTSMItem});
+            this.VisualCfgEdTSMItem,
+            this.CalDiffTSMItem,
+            this.TestVectTSMItem,
+            this.ScriptFilesTSMItem,
+            this.CryptologyTSMItem});
             this.ToolsTSMItem.Name = "ToolsTSMItem";
             this.ToolsTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.ToolsTSMItem.Size = new System.Drawing.Size(48, 20);
             this.ToolsTSMItem.Text = "Tools";
+            // 
+            // CalDiffTSMItem
+            // 
+            this.CalDiffTSMItem.Name = "CalDiffTSMItem";
+            this.CalDiffTSMItem.Text = "Cal Comparison";
+            this.CalDiffTSMItem.Click += new System.EventHandler(this.CalDiffTSMItem_Click);
+            // 
+            // TestVectTSMItem
+            // 
+            this.TestVectTSMItem.Name = "TestVectTSMItem";
+            this.TestVectTSMItem.Text = "Test Vectors";
+            this.TestVectTSMItem.Click += new System.EventHandler(this.TestVectTSMItem_Click);
+            // 
+            // ScriptFilesTSMItem
+            // 
+            this.ScriptFilesTSMItem.Name = "ScriptFilesTSMItem";
+            this.ScriptFilesTSMItem.Text = "Script Files";
+            this.ScriptFilesTSMItem.Click += new System.EventHandler(this.ScriptFilesTSMItem_Click);
+            // 
+            // CryptologyTSMItem
+            // 
+            this.CryptologyTSMItem.Name = "CryptologyTSMItem";
+            this.CryptologyTSMItem.Text = "Cryptology";
+            this.CryptologyTSMItem.Click += new System.EventHandler(this.CryptologyTSMItem_Click);
             // 
             // VisualCfgEdTSMItem
             // 
@@ -226,6 +258,10 @@ namespace SPISupport
         private System.Windows.Forms.ToolStripMenuItem LaunchMacroEditorMItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem CalDiffTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem TestVectTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem ScriptFilesTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem CryptologyTSMItem;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel StatusTSSLbl;

@@ -200,6 +200,41 @@ namespace SPISupport
             }
         }
 
+        private void CalDiffTSMItem_Click(object sender, EventArgs e)
+        {
+            if (dCtrlr.Cfg.CalDiffDlg == null)
+            {
+                dCtrlr.Cfg.CalDiffDlg = new cCalDiffDlg(dCtrlr, "", 0);
+            }
+            dCtrlr.Cfg.CalDiffDlg.Show();
+        }
+
+        private void TestVectTSMItem_Click(object sender, EventArgs e)
+        {
+            if (dCtrlr.Cfg.TestVect == null)
+            {
+                dCtrlr.Cfg.TestVect = new TestVectForm(dCtrlr);
+            }
+            dCtrlr.Cfg.TestVect.Show();
+        }
+
+        private void ScriptFilesTSMItem_Click(object sender, EventArgs e)
+        {
+            using (SPIScriptDlog dlg = new SPIScriptDlog(dCtrlr))
+            {
+                dlg.ShowDialog();
+            }
+        }
+
+        private void CryptologyTSMItem_Click(object sender, EventArgs e)
+        {
+            if (dCtrlr.Cfg.CryptologyDlog == null)
+            {
+                dCtrlr.Cfg.CryptologyDlog = new cCryptologyDlog(dCtrlr);
+            }
+            dCtrlr.Cfg.CryptologyDlog.Show();
+        }
+
         private void RunMacrosTSMItem_Click(object sender, EventArgs e)
         {
             dCtrlr.Control.RunMacros(false);
