@@ -311,6 +311,7 @@ namespace SPISupport
             if (dCtrlr.Cfg.StartRecording == false)
             {
                 SPIWrite(addr, data, regword_len);
+                ShowWrittenReg(addr, data, regword_len);
 
                 if (dCtrlr.Cfg.EnTS)
                 {
@@ -489,6 +490,12 @@ namespace SPISupport
         [Scriptable(Description = "Runs all enabled macros from the MacroGroup.")]
         public void RunMacros(bool from_new_dut) //if from_new_dut is false it is from the MacroEditorDlg
         {
+            // A script's call runs on the window's thread, which shows the macros' messages.
+            if (dCtrlr.MW.InvokeRequired)
+            {
+                dCtrlr.MW.Invoke(new Action<bool>(RunMacros), from_new_dut);
+                return;
+            }
             UInt64 macro_addr = 0;
             byte[] macrodata;
             string macrocomment = "macro";
@@ -564,6 +571,12 @@ namespace SPISupport
         [Scriptable(Description = "Runs a single string defined macro.")]
         public void RunMacro(string macroname)
         {
+            // A script's call runs on the window's thread, which shows the macros' messages.
+            if (dCtrlr.MW.InvokeRequired)
+            {
+                dCtrlr.MW.Invoke(new Action<string>(RunMacro), macroname);
+                return;
+            }
 
             UInt64 macro_addr = 0;
             byte[] macrodata = new byte[1];

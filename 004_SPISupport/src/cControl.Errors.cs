@@ -27,6 +27,11 @@ namespace SPISupport
         /// </summary>
         public void ShowErrorWin(int errnum, string text, int buttonscode)
         {
+            if (dCtrlr.MW.InvokeRequired)
+            {
+                dCtrlr.MW.Invoke(new Action<int, string, int>(ShowErrorWin), errnum, text, buttonscode);
+                return;
+            }
             string[] entry;
             if (!dErrorTable.TryGetValue(errnum, out entry))
             {

@@ -322,6 +322,20 @@ namespace SPISupport
         }
 
         /// <summary>
+        /// A register written to the device: its image takes the data and the controls on it show
+        /// it, on the window's thread.
+        /// </summary>
+        private void ShowWrittenReg(ulong addr, byte[] data, int len)
+        {
+            cRegister reg = FindReg(addr);
+            if (reg != null)
+            {
+                reg.Regval = new BitVector(len, data).Value;
+                LoadCtrls("SPISupport", false, addr);
+            }
+        }
+
+        /// <summary>
         /// 0 when a file's revision fits this DLL: its last number is Cfg.CompMatch.
         /// </summary>
         public int CheckRev(string rev, string filekind)

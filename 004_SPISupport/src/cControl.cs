@@ -246,6 +246,11 @@ namespace SPISupport {
     /// </summary>
     [ScriptableAttribute(Description = "Runs the cal comparator one time.")]
     public void RunCalComparator(string outputfilename, int compmode) {
+      // A script's call runs on the window's thread: the dialog is a window.
+      if (dCtrlr.MW.InvokeRequired) {
+        dCtrlr.MW.Invoke(new Action<string, int>(RunCalComparator), outputfilename, compmode);
+        return;
+      }
       // Constructing the dialog is the whole call; the instance is not kept.
       cCalDiffDlg cal = new cCalDiffDlg(dCtrlr, outputfilename, compmode);
     }
@@ -338,6 +343,11 @@ namespace SPISupport {
     /// </summary>
     [ScriptableAttribute(Description = "Reads the device cal.")]
     public void ReadDeviceCalWrapper(string filename) {
+      // A script's call runs on the window's thread, which shows the cal's errors.
+      if (dCtrlr.MW.InvokeRequired) {
+        dCtrlr.MW.Invoke(new Action<string>(ReadDeviceCalWrapper), filename);
+        return;
+      }
       // The file name must be stored in the configuration before ReadDeviceCal runs.
       dCtrlr.Cfg.CalFilename = filename;
       dCtrlr.Files.ReadDeviceCal();

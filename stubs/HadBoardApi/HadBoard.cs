@@ -167,14 +167,21 @@ namespace HadBoardApi
         {
             byte[] data = new byte[byteCount];
             byte[] stored;
-            if (dRegs.TryGetValue(_Key(addr), out stored))
-                Array.Copy(stored, data, Math.Min(stored.Length, byteCount));
+            // Scripts and the window may use the board at the same time.
+            lock (dRegs)
+            {
+                if (dRegs.TryGetValue(_Key(addr), out stored))
+                    Array.Copy(stored, data, Math.Min(stored.Length, byteCount));
+            }
             return data;
         }
 
         public void SpiWrite(short addr, byte[] data)
         {
-            dRegs[_Key(addr)] = (byte[])data.Clone();
+            lock (dRegs)
+            {
+                dRegs[_Key(addr)] = (byte[])data.Clone();
+            }
         }
 
         public void SpiWriteRaw(byte[] data)
