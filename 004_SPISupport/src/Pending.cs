@@ -23,15 +23,6 @@ namespace SPISupport
         }
     }
 
-    public partial class cControl
-    {
-        public void DeterminePollingState(object sender, object e)
-        {
-            throw new NotImplementedException("cControl.DeterminePollingState");
-        }
-
-    }
-
     public partial class cFiles
     {
         public string ReadRegistryKey(string path, string name)

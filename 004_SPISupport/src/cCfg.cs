@@ -186,6 +186,7 @@ namespace SPISupport
             dLocalNetworkInstallerAddr = Path.Combine(dLocalNetworkAddr, "Installer");
             dUpdateFilename = Path.Combine(Path.Combine(dAppDataPath, dUpdateDirName), "Update.tmp");
             dPollTimer = new cPollTimer(owner, new Timer());
+            dTSTimer.Tick += new EventHandler(owner.Control.TStimer_Tick);
         }
 
         public List<cActionItem> ActionItems

@@ -40,6 +40,10 @@ namespace SPISupport
             this.TestVectTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ScriptFilesTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CryptologyTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.LoadMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.WriteMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReadMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SaveMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -102,7 +106,11 @@ namespace SPISupport
             this.DeviceTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.NewDUTTSMItem,
             this.ReadAllRegsTSMItem,
-            this.WriteAllRegsTSMItem});
+            this.WriteAllRegsTSMItem,
+            this.LoadMemMapTSMItem,
+            this.WriteMemMapTSMItem,
+            this.ReadMemMapTSMItem,
+            this.SaveMemMapTSMItem});
             this.DeviceTSMItem.Name = "DeviceTSMItem";
             this.DeviceTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.DeviceTSMItem.Text = "Device";
@@ -145,6 +153,30 @@ namespace SPISupport
             this.LaunchMacroEditorMItem.Name = "LaunchMacroEditorMItem";
             this.LaunchMacroEditorMItem.Text = "Macro Editor";
             this.LaunchMacroEditorMItem.Click += new System.EventHandler(this.LaunchMacroEditorMItem_Click);
+            // 
+            // LoadMemMapTSMItem
+            // 
+            this.LoadMemMapTSMItem.Name = "LoadMemMapTSMItem";
+            this.LoadMemMapTSMItem.Text = "Load Memory Map...";
+            this.LoadMemMapTSMItem.Click += new System.EventHandler(this.LoadMemMapTSMItem_Click);
+            // 
+            // WriteMemMapTSMItem
+            // 
+            this.WriteMemMapTSMItem.Name = "WriteMemMapTSMItem";
+            this.WriteMemMapTSMItem.Text = "Write Memory Map";
+            this.WriteMemMapTSMItem.Click += new System.EventHandler(this.WriteMemMapTSMItem_Click);
+            // 
+            // ReadMemMapTSMItem
+            // 
+            this.ReadMemMapTSMItem.Name = "ReadMemMapTSMItem";
+            this.ReadMemMapTSMItem.Text = "Read Memory Map";
+            this.ReadMemMapTSMItem.Click += new System.EventHandler(this.ReadMemMapTSMItem_Click);
+            // 
+            // SaveMemMapTSMItem
+            // 
+            this.SaveMemMapTSMItem.Name = "SaveMemMapTSMItem";
+            this.SaveMemMapTSMItem.Text = "Save Memory Map As...";
+            this.SaveMemMapTSMItem.Click += new System.EventHandler(this.SaveMemMapTSMItem_Click);
             // 
             // ToolsTSMItem
             // 
@@ -256,6 +288,10 @@ namespace SPISupport
         private System.Windows.Forms.ToolStripMenuItem MacrosTSMItem;
         private System.Windows.Forms.ToolStripMenuItem RunMacrosTSMItem;
         private System.Windows.Forms.ToolStripMenuItem LaunchMacroEditorMItem;
+        private System.Windows.Forms.ToolStripMenuItem LoadMemMapTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem WriteMemMapTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem ReadMemMapTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem SaveMemMapTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
         private System.Windows.Forms.ToolStripMenuItem CalDiffTSMItem;

@@ -10,11 +10,21 @@ namespace SPISupport
     public partial class cMainWin : SPIBase.cMainWinBase
     {
         cCtrlr dCtrlr;
+        ApplicationSettings dSettings;
 
         public cMainWin(cCtrlr owner)
         {
             dCtrlr = owner;
             InitializeComponent();
+
+            // The display settings live in the user's application-data folder; a missing file
+            // is written with the defaults.
+            dSettings = new ApplicationSettings(Path.Combine(owner.Cfg.AppDataPath, "ApplicationSettings.xml"));
+            if (!File.Exists(Path.Combine(owner.Cfg.AppDataPath, "ApplicationSettings.xml")))
+            {
+                dSettings.SaveAppSettings();
+            }
+            dSettings.LoadAppSettings();
         }
 
         public TabControl TabControl1
@@ -79,7 +89,29 @@ namespace SPISupport
             Width = dCtrlr.Cfg.MainWinWt;
             Height = dCtrlr.Cfg.MainWinHt;
             UpdateMWCaption();
+            ApplySettings();
             return true;
+        }
+
+        /// <summary>
+        /// The display settings: the controls' flat style, the highlight colour of changed
+        /// controls, tabs on several lines, visual styles.
+        /// </summary>
+        private void ApplySettings()
+        {
+            FlatStyle style = (FlatStyle)Enum.Parse(typeof(FlatStyle), dSettings.FlatStyle);
+            foreach (Control ctrl in dCtrlr.Control.TrackedControls)
+            {
+                if (ctrl is ButtonBase)
+                    ((ButtonBase)ctrl).FlatStyle = style;
+                else if (ctrl is System.Windows.Forms.ComboBox)
+                    ((System.Windows.Forms.ComboBox)ctrl).FlatStyle = style;
+            }
+            dCtrlr.Control.HighlightColor = System.Drawing.Color.FromName(dSettings.HighlightColor);
+            tabControl1.Multiline = dSettings.MultiLineTabs;
+            Application.VisualStyleState = dSettings.VisualStyles ?
+                System.Windows.Forms.VisualStyles.VisualStyleState.ClientAndNonClientAreasEnabled :
+                System.Windows.Forms.VisualStyles.VisualStyleState.NoneEnabled;
         }
 
         /// <summary>
@@ -264,12 +296,47 @@ namespace SPISupport
             dCtrlr.Control.WriteAllRegs();
         }
 
+        private void LoadMemMapTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new OpenFileDialog(), "Memory map files (*.xml)|*.xml");
+            if (file != null)
+            {
+                dCtrlr.Files.ReadMemoryMap(file);
+            }
+        }
+
+        private void WriteMemMapTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.FillMemoryMap();
+        }
+
+        private void ReadMemMapTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.ReadMemoryMap();
+        }
+
+        /// <summary>
+        /// Saves the map read back from the device, or the loaded one when nothing was read.
+        /// </summary>
+        private void SaveMemMapTSMItem_Click(object sender, EventArgs e)
+        {
+            string file = AskFile(new SaveFileDialog(), "Memory map files (*.xml)|*.xml");
+            if (file != null)
+            {
+                bool read = dCtrlr.Cfg.ReadProfileMemoryMap.MemoryMapBlocks.Count + dCtrlr.Cfg.ReadCoefficientMemoryMap.MemoryMapBlocks.Count > 0;
+                dCtrlr.Files.SaveMemoryMap(file,
+                    read ? dCtrlr.Cfg.ReadProfileMemoryMap : dCtrlr.Cfg.ProfileMemoryMap,
+                    read ? dCtrlr.Cfg.ReadCoefficientMemoryMap : dCtrlr.Cfg.CoefficientMemoryMap);
+            }
+        }
+
         /// <summary>
         /// The start-up file keeps the device cfg now in use.
         /// </summary>
         private void cMainWin_FormClosing(object sender, FormClosingEventArgs e)
         {
             dCtrlr.Files.SaveSPICfg();
+            dSettings.SaveAppSettings();
         }
 
         /// <summary>
