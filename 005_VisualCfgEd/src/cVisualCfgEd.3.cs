@@ -143,7 +143,9 @@ namespace VisualCfgEd {
         #endregion
       }
       // The tree node is removed last, after the page, panel, group or control entries are gone.
-      treeView1.Nodes.Remove(treeView1.SelectedNode);
+      // The node removes itself: Mono's Nodes.Remove only finds nodes of the collection it is
+      // called on, so it would leave a panel, group or control node in the tree.
+      treeView1.SelectedNode.Remove();
     }
 
     private void DeleteMultipleItems() { 
