@@ -39,7 +39,7 @@ namespace SPITests
                 TreeNode page = vce.MW.TreeView1.Nodes[0];
                 Assert.Equal(new[] { "Pnl0001", "Pnl0002" }, page.Nodes.Cast<TreeNode>().Select(n => n.Name));
                 TreeNode panel = page.Nodes[0];
-                Assert.Equal(new[] { "OutModeLbl", "OutModeCmbBx", "RangeLbl", "RangeCmbBx", "PdwnChkBx", "ResetBtn", "Grp0001" },
+                Assert.Equal(new[] { "OutModeLbl", "OutModeCmbBx", "RangeLbl", "RangeCmbBx", "PdwnChkBx", "ResetBtn", "LedChkBx", "Grp0001" },
                     panel.Nodes.Cast<TreeNode>().Select(n => n.Name));
                 Assert.Equal(3, panel.Nodes["Grp0001"].Nodes.Count);
 

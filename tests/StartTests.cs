@@ -20,7 +20,7 @@ namespace SPITests
                 Assert.Equal(new[] { "Global", "Generic R/W" }, ctrlr.MW.TabControl1.TabPages.Cast<TabPage>().Select(p => p.Text));
                 cPage dev = ctrlr.Cfg.Global.Pages[0];
                 Assert.Equal(new[] { "Pnl0001", "Pnl0002" }, dev.Panels.Select(p => p.Thepanel.Name));
-                Assert.Equal(new[] { 6, 7 }, dev.Panels.Select(p => p.Ctrls.Count));
+                Assert.Equal(new[] { 7, 7 }, dev.Panels.Select(p => p.Ctrls.Count));
                 cGroup grp = Assert.Single(dev.Panels[0].Groups);
                 Assert.Equal(3, grp.Ctrls.Count);
 
@@ -34,7 +34,7 @@ namespace SPITests
                 // Registers 10 and F: 2C then 01.
                 Assert.Equal("2C01", env.Ctrl(ctrlr, "GainTBx").Text);
                 Assert.Equal(0x15, ((SliderControl)env.Ctrl(ctrlr, "FineGainSldr")).Value);
-                Assert.Equal("SPIController - DevAR01.cfg - CSB1", ctrlr.MW.Text);
+                Assert.Equal("SPIController - DevAR01.cfg - CSB1 - HAD-0", ctrlr.MW.Text);
             }
         }
 
@@ -43,7 +43,7 @@ namespace SPITests
         {
             using (TestEnv env = new TestEnv())
             {
-                cCtrlr ctrlr = new cCtrlr();
+                cCtrlr ctrlr = env.NewCtrlr();
                 ctrlr.Cfg.SPICfgFilename = "SPI.cfg";
                 Assert.Equal(0, ctrlr.Files.ReadSPICfg());
                 Assert.Equal("Cfgs/DevAR01.cfg", ctrlr.Cfg.DeviceCfgFilename);

@@ -60,11 +60,22 @@ namespace SPITests
         /// </summary>
         public cCtrlr StartProgram(string startupfile)
         {
-            cCtrlr ctrlr = new cCtrlr();
+            cCtrlr ctrlr = NewCtrlr();
             ctrlr.EWB = new SPIBase.cSPIExecBase();
             ctrlr.EWB.TCPAddr = Port;
             ctrlr.LoadMembers(startupfile);
             dCtrlrs.Add(ctrlr);
+            return ctrlr;
+        }
+
+        /// <summary>
+        /// The SPI program's controller. Loading the plug-in hardware families moves the working
+        /// folder to DortaTor.dll's, which is the program's own folder but not the test's.
+        /// </summary>
+        public cCtrlr NewCtrlr()
+        {
+            cCtrlr ctrlr = new cCtrlr();
+            Environment.CurrentDirectory = Dir;
             return ctrlr;
         }
 

@@ -34,7 +34,7 @@ namespace SPITests
         {
             using (TestEnv env = new TestEnv())
             {
-                cCtrlr ctrlr = new cCtrlr();
+                cCtrlr ctrlr = env.NewCtrlr();
                 cCal cal = new cCal();
                 cal.CalArray.AddRange(new[] { "<SPICal>", "\t<Section Type=\"GLOBAL\">",
                     "\t\t<Reg Addr=\"10\" Value=\"2C\" Desc=\"a\"/>", "\t\t<Reg Addr=\"8\" Value=\"1\" Desc=\"b\"/>",

@@ -7,14 +7,6 @@ using System.Windows.Forms;
 // throws; each issue moves its members out with their real bodies (see ../shared/DESIGN.md).
 namespace SPISupport
 {
-    public class SpiCtrlrCfgDlg : Form
-    {
-        public void SetFIFOChipSelect(short chipsel)
-        {
-            throw new NotImplementedException("SpiCtrlrCfgDlg.SetFIFOChipSelect");
-        }
-    }
-
     public class UpdateStatusDlg : Form
     {
         public void ReFreshStrings(string action, string file, string source, string destination, string progress, string total, string timeleft)

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DortaTor.Device;
 using DortaTor.Hardware;
+using DortaTor.Protocols.Spi;
 
 namespace SPISupport
 {
@@ -14,6 +16,8 @@ namespace SPISupport
     public class cCfg
     {
         cCtrlr dCtrlr;
+        HardwareProfile dHardwareProfile;
+        SpiProtocol dSpiProtocol;
 
         List<cActionItem> dActionItems = new List<cActionItem>();
         cCluster dADC = new cCluster();
@@ -187,6 +191,7 @@ namespace SPISupport
             dUpdateFilename = Path.Combine(Path.Combine(dAppDataPath, dUpdateDirName), "Update.tmp");
             dPollTimer = new cPollTimer(owner, new Timer());
             dTSTimer.Tick += new EventHandler(owner.Control.TStimer_Tick);
+            LoadHardware("Hardware.xml");
         }
 
         public List<cActionItem> ActionItems
@@ -279,10 +284,20 @@ namespace SPISupport
             set { dChipGrade = value; }
         }
 
+        /// <summary>
+        /// The chip select in use; each one used joins ChipSelects.
+        /// </summary>
         public short ChipSel
         {
             get { return dChipSel; }
-            set { dChipSel = value; }
+            set
+            {
+                dChipSel = value;
+                if (!dChipSelects.Contains(value))
+                {
+                    dChipSelects.Add(value);
+                }
+            }
         }
 
         public bool ChipSelectIsolation
@@ -831,6 +846,31 @@ namespace SPISupport
                 dPlugInHardware = value;
                 dRegisterController = value as IRegisterController;
                 dPortController = value as IPortController;
+                // The profile maps the device's pin functions to the board's port.
+                dHardwareProfile.PlugInHardware = value;
+                if (dRegisterController != null)
+                {
+                    dRegisterController.Initialize(dDevice);
+                    dRegisterController.Select(dDevice, dSpiProtocol);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The plug-in hardware description in the working folder: the families the hardware
+        /// manager loads, the profile that maps the device's pins, the device and the SPI frame.
+        /// Without the file there are no families.
+        /// </summary>
+        private void LoadHardware(string filename)
+        {
+            XElement root = File.Exists(filename) ? XDocument.Load(filename).Root : new XElement("Hardware");
+            dPluginMgr = new HardwareManager<IPlugInHardware>(root.Element("HardwareManager") ?? new XElement("HardwareManager"));
+            dHardwareProfile = new HardwareProfile(root.Element("HardwareProfile") ?? new XElement("HardwareProfile"));
+            dDevice = new ControllableDevice(root.Element("Device") ?? new XElement("Device"));
+            dHardwareProfile.Devices.Add(dDevice);
+            if (root.Element("SpiProtocol") != null)
+            {
+                dSpiProtocol = new SpiProtocol(root.Element("SpiProtocol"));
             }
         }
 

@@ -501,6 +501,10 @@ namespace SPISupport
                     {
                         PerformActuateMacroAction(fcn_ctrl);
                     }
+                    if (fcn_ctrl.FxNames.Contains("ControlUSB_IO"))
+                    {
+                        PerformUSBIOAction(fcn_ctrl, val);
+                    }
                     if (dCtrlr.Cfg.EnEng)
                     {
                         HighlightControl(fcn_ctrl, fcn_ctrl.InitialValue, val);

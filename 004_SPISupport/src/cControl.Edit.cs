@@ -249,5 +249,29 @@ namespace SPISupport
             }
             return null;
         }
+
+        /// <summary>
+        /// The five USB IO lines, as last driven.
+        /// </summary>
+        private short[] dUsbIO = new short[5];
+
+        /// <summary>
+        /// Each USB IO line of the control (named USB1 to USB5) takes its on value when val is
+        /// set and its off value otherwise; a resetable line goes back to its off value.
+        /// </summary>
+        private void PerformUSBIOAction(cCtrl ctrl, ulong val)
+        {
+            foreach (cCtrlUSBIOItem item in ctrl.CtrlUSBIOUsage)
+            {
+                int line = Convert.ToInt32(item.CtrlUSBIOname.Substring(item.CtrlUSBIOname.Length - 1)) - 1;
+                dUsbIO[line] = Convert.ToInt16(val != 0 ? item.OnValue : item.OffValue);
+                Control_USB_IO(dUsbIO[0], dUsbIO[1], dUsbIO[2], dUsbIO[3], dUsbIO[4]);
+                if (item.Resetable)
+                {
+                    dUsbIO[line] = Convert.ToInt16(item.OffValue);
+                    Control_USB_IO(dUsbIO[0], dUsbIO[1], dUsbIO[2], dUsbIO[3], dUsbIO[4]);
+                }
+            }
+        }
     }
 }

@@ -237,10 +237,7 @@ namespace SPISupport
                     cfg.EngAccessMode = a[0].Value == "SecurityLevel1" ? eEngAccessModes.SecurityLevel1 : eEngAccessModes.Standard;
                     break;
                 case "ChipSel":
-                    // The chip select the device is on is the one the control handlers drive.
                     cfg.ChipSel = Convert.ToInt16(a[0].Value);
-                    cfg.ChipSelects.Clear();
-                    cfg.ChipSelects.Add(cfg.ChipSel);
                     break;
                 case "IOType":
                     cfg.IO.Type = (eTypes)Enum.Parse(typeof(eTypes), a[0].Value);

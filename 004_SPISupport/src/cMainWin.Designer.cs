@@ -44,6 +44,9 @@ namespace SPISupport
             this.WriteMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ReadMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveMemMapTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.BoardsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ProgramFPGATSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SpiCtrlrCfgTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
@@ -104,6 +107,9 @@ namespace SPISupport
             // DeviceTSMItem
             // 
             this.DeviceTSMItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.BoardsTSMItem,
+            this.ProgramFPGATSMItem,
+            this.SpiCtrlrCfgTSMItem,
             this.NewDUTTSMItem,
             this.ReadAllRegsTSMItem,
             this.WriteAllRegsTSMItem,
@@ -177,6 +183,25 @@ namespace SPISupport
             this.SaveMemMapTSMItem.Name = "SaveMemMapTSMItem";
             this.SaveMemMapTSMItem.Text = "Save Memory Map As...";
             this.SaveMemMapTSMItem.Click += new System.EventHandler(this.SaveMemMapTSMItem_Click);
+            // 
+            // BoardsTSMItem
+            // 
+            this.BoardsTSMItem.Name = "BoardsTSMItem";
+            this.BoardsTSMItem.Text = "Boards";
+            this.BoardsTSMItem.DropDownOpening += new System.EventHandler(this.BoardsTSMItem_DropDownOpening);
+            this.BoardsTSMItem.DropDownItems.Add("");
+            // 
+            // ProgramFPGATSMItem
+            // 
+            this.ProgramFPGATSMItem.Name = "ProgramFPGATSMItem";
+            this.ProgramFPGATSMItem.Text = "Program FPGA...";
+            this.ProgramFPGATSMItem.Click += new System.EventHandler(this.ProgramFPGATSMItem_Click);
+            // 
+            // SpiCtrlrCfgTSMItem
+            // 
+            this.SpiCtrlrCfgTSMItem.Name = "SpiCtrlrCfgTSMItem";
+            this.SpiCtrlrCfgTSMItem.Text = "SPI Controller Settings";
+            this.SpiCtrlrCfgTSMItem.Click += new System.EventHandler(this.SpiCtrlrCfgTSMItem_Click);
             // 
             // ToolsTSMItem
             // 
@@ -292,6 +317,9 @@ namespace SPISupport
         private System.Windows.Forms.ToolStripMenuItem WriteMemMapTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ReadMemMapTSMItem;
         private System.Windows.Forms.ToolStripMenuItem SaveMemMapTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem BoardsTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem ProgramFPGATSMItem;
+        private System.Windows.Forms.ToolStripMenuItem SpiCtrlrCfgTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsTSMItem;
         private System.Windows.Forms.ToolStripMenuItem VisualCfgEdTSMItem;
         private System.Windows.Forms.ToolStripMenuItem CalDiffTSMItem;

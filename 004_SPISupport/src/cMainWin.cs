@@ -55,6 +55,7 @@ namespace SPISupport
                 dCtrlr.Cfg.DeviceCfgFilename = fd.FileName;
             }
 
+            dCtrlr.Control.InitHdwInterfaceCtrlr();
             dCtrlr.ContinueLoading = LoadDevCfg();
             SaveCfgAsTSMItem.Visible = dCtrlr.Cfg.EnCfgSaveAsMItem;
         }
@@ -281,6 +282,44 @@ namespace SPISupport
             dCtrlr.Cfg.MacroEditorDlg.Show();
         }
 
+        /// <summary>
+        /// The boards found, the selected one checked.
+        /// </summary>
+        private void BoardsTSMItem_DropDownOpening(object sender, EventArgs e)
+        {
+            BoardsTSMItem.DropDownItems.Clear();
+            for (short i = 0; i < dCtrlr.Control.FindDevices(false); i++)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(dCtrlr.Control.GetDeviceNameOf(i));
+                item.Checked = item.Text == dCtrlr.Cfg.USBChan;
+                item.Click += new EventHandler(BoardItem_Click);
+                BoardsTSMItem.DropDownItems.Add(item);
+            }
+        }
+
+        private void BoardItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Cfg.USBChan = ((ToolStripMenuItem)sender).Text;
+            dCtrlr.Control.UpdateSelectedDevice();
+            dCtrlr.Control.FindDevices();
+            dCtrlr.Control.SPIInitFW();
+            UpdateMWCaption();
+        }
+
+        private void ProgramFPGATSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Control.ProgramFPGA();
+        }
+
+        private void SpiCtrlrCfgTSMItem_Click(object sender, EventArgs e)
+        {
+            if (dCtrlr.Cfg.SpiCtrlrCfgDlg == null)
+            {
+                dCtrlr.Cfg.SpiCtrlrCfgDlg = new SpiCtrlrCfgDlg(dCtrlr);
+            }
+            dCtrlr.Cfg.SpiCtrlrCfgDlg.Show();
+        }
+
         private void NewDUTTSMItem_Click(object sender, EventArgs e)
         {
             NewDUT();
@@ -375,12 +414,13 @@ namespace SPISupport
         }
 
         /// <summary>
-        /// The caption names the device cfg and the chip select: 0 is the FPGA, n is CSBn.
+        /// The caption names the device cfg, the chip select (0 is the FPGA, n is CSBn) and the
+        /// board.
         /// </summary>
         public void UpdateMWCaption()
         {
             Text = "SPIController - " + Path.GetFileName(dCtrlr.Cfg.DeviceCfgFilename) + " - " +
-                (dCtrlr.Cfg.ChipSel == 0 ? "FPGA" : "CSB" + dCtrlr.Cfg.ChipSel);
+                (dCtrlr.Cfg.ChipSel == 0 ? "FPGA" : "CSB" + dCtrlr.Cfg.ChipSel) + " - " + dCtrlr.Cfg.USBChan;
         }
     }
 }
