@@ -186,7 +186,10 @@ namespace SPISupport
             dChipSelects = new List<short> { dChipSel };
             // The program keeps its own files under the user's application-data folder.
             Directory.CreateDirectory(dAppDataPath);
-            dLocalNetworkAddr = Path.Combine(dAppDataPath, "Network");
+            // The LAN share that the update check and Program Update read: the folder SPI_LAN_SHARE
+            // names, when it is set.
+            string lanshare = Environment.GetEnvironmentVariable("SPI_LAN_SHARE");
+            dLocalNetworkAddr = string.IsNullOrEmpty(lanshare) ? Path.Combine(dAppDataPath, "Network") : lanshare;
             dLocalNetworkInstallerAddr = Path.Combine(dLocalNetworkAddr, "Installer");
             dUpdateFilename = Path.Combine(Path.Combine(dAppDataPath, dUpdateDirName), "Update.tmp");
             dPollTimer = new cPollTimer(owner, new Timer());

@@ -164,9 +164,9 @@ namespace SPISupport
             // set from install config file, not code
             if (dCtrlr.Cfg.EnEng)
             {
-                // use the local network dir, if it exist
+                // use the local network dir, if it and its installer dir exist
                 DirectoryInfo dinfo = new DirectoryInfo(dCtrlr.Cfg.LocalNetworkAddr);
-                if (dinfo.Exists)
+                if (dinfo.Exists && Directory.Exists(dCtrlr.Cfg.LocalNetworkInstallerAddr))
                 {
                     DirectoryInfo net_dinfo = new DirectoryInfo(dCtrlr.Cfg.LocalNetworkInstallerAddr);
 
@@ -177,7 +177,9 @@ namespace SPISupport
                     {
                         for (int i = 0; i < files.Length; i++)
                         {
-                            if (files[i].ToString() == dCtrlr.Cfg.InstallerInternalMainName)
+                            // the file's Name: ToString() of a file GetFiles found is its bare name
+                            // under .NET but its full path under Mono
+                            if (files[i].Name == dCtrlr.Cfg.InstallerInternalMainName)
                             {
                                 result = 1;
                                 break;
@@ -751,6 +753,11 @@ namespace SPISupport
 
             HadBoardUpdate = (int.Parse(hadboard_version) < index) ? true : false;
             SpiControllerUpdate = (int.Parse(spicontroller_version) < val) ? true : false;
+
+            // the newer installs that the LAN share offers are named in the status bar
+            if (HadBoardUpdate || SpiControllerUpdate)
+                dCtrlr.MW.WriteToStatusBar((HadBoardUpdate ? "HadBoard update available. " : "") +
+                    (SpiControllerUpdate ? "SPIController update available." : ""), false);
         }    
   
     } //************************** End of cFiles Class *******************************

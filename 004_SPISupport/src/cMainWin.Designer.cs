@@ -49,6 +49,7 @@ namespace SPISupport
             this.SpiCtrlrCfgTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.VisualCfgEdTSMItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PgmUpdateTSMItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.StatusTSSLbl = new System.Windows.Forms.ToolStripStatusLabel();
@@ -210,7 +211,8 @@ namespace SPISupport
             this.CalDiffTSMItem,
             this.TestVectTSMItem,
             this.ScriptFilesTSMItem,
-            this.CryptologyTSMItem});
+            this.CryptologyTSMItem,
+            this.PgmUpdateTSMItem});
             this.ToolsTSMItem.Name = "ToolsTSMItem";
             this.ToolsTSMItem.DropDownOpening += new System.EventHandler(this.Menu_DropDownOpening);
             this.ToolsTSMItem.Size = new System.Drawing.Size(48, 20);
@@ -239,6 +241,13 @@ namespace SPISupport
             this.CryptologyTSMItem.Name = "CryptologyTSMItem";
             this.CryptologyTSMItem.Text = "Cryptology";
             this.CryptologyTSMItem.Click += new System.EventHandler(this.CryptologyTSMItem_Click);
+            // 
+            // PgmUpdateTSMItem
+            // 
+            this.PgmUpdateTSMItem.Name = "PgmUpdateTSMItem";
+            this.PgmUpdateTSMItem.Text = "Program Update";
+            this.PgmUpdateTSMItem.Visible = false;
+            this.PgmUpdateTSMItem.Click += new System.EventHandler(this.PgmUpdateTSMItem_Click);
             // 
             // VisualCfgEdTSMItem
             // 
@@ -326,6 +335,7 @@ namespace SPISupport
         private System.Windows.Forms.ToolStripMenuItem TestVectTSMItem;
         private System.Windows.Forms.ToolStripMenuItem ScriptFilesTSMItem;
         private System.Windows.Forms.ToolStripMenuItem CryptologyTSMItem;
+        private System.Windows.Forms.ToolStripMenuItem PgmUpdateTSMItem;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel StatusTSSLbl;

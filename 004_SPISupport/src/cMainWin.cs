@@ -41,7 +41,21 @@ namespace SPISupport
         {
             dCtrlr.Cfg.SPICfgFilename = spicfgfilename;
             // 1: the start-up file names no device cfg that exists; 2: there is no start-up file.
-            if (dCtrlr.Files.ReadSPICfg() != 0)
+            int ret = dCtrlr.Files.ReadSPICfg();
+            // After a program update the settings it kept in Update.tmp go back into their files,
+            // the start-up file among them, which is then read again. This is done once.
+            if (dCtrlr.Cfg.PgmUpdatePerformed)
+            {
+                if (dCtrlr.Files.ReadUpdateTmp())
+                {
+                    dCtrlr.Files.ModifyFiles();
+                    dCtrlr.Cfg.DeviceIDList.Clear();
+                    ret = dCtrlr.Files.ReadSPICfg();
+                }
+                dCtrlr.Cfg.PgmUpdatePerformed = false;
+                dCtrlr.Files.SaveSPICfg();
+            }
+            if (ret != 0)
             {
                 OpenFileDialog fd = new OpenFileDialog();
                 fd.Title = "Open a device cfg";
@@ -91,6 +105,7 @@ namespace SPISupport
             Height = dCtrlr.Cfg.MainWinHt;
             UpdateMWCaption();
             ApplySettings();
+            PgmUpdateTSMItem.Visible = dCtrlr.Cfg.EnEng;
             return true;
         }
 
@@ -266,6 +281,19 @@ namespace SPISupport
                 dCtrlr.Cfg.CryptologyDlog = new cCryptologyDlog(dCtrlr);
             }
             dCtrlr.Cfg.CryptologyDlog.Show();
+        }
+
+        /// <summary>
+        /// Updates the program from the LAN share, the update dialog showing each step.
+        /// </summary>
+        private void PgmUpdateTSMItem_Click(object sender, EventArgs e)
+        {
+            dCtrlr.Cfg.UpdateStatusDlg = new UpdateStatusDlg();
+            dCtrlr.Cfg.UpdateStatusDlg.Show(this);
+            bool found = dCtrlr.Files.PerformUpdate();
+            dCtrlr.Cfg.UpdateStatusDlg.Close();
+            dCtrlr.Cfg.UpdateStatusDlg = null;
+            WriteToStatusBar(found ? "Program update prepared" : "No installer found in " + dCtrlr.Cfg.LocalNetworkInstallerAddr, false);
         }
 
         private void RunMacrosTSMItem_Click(object sender, EventArgs e)
