@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace SPISupport
@@ -50,11 +51,18 @@ namespace SPISupport
             {
                 if (dCtrlr.Cfg.UpdateStatusDlg != null)
                     dCtrlr.Cfg.UpdateStatusDlg.ReFreshStrings("Starting the installer", installer, updatedir, "", "1.00", "1.00", "");
-                Process.Start(installer);
+                try
+                {
+                    Process.Start(installer);
 
-                // The next start puts the settings of Update.tmp back into the files.
-                dCtrlr.Cfg.PgmUpdatePerformed = true;
-                SaveSPICfg();
+                    // The next start puts the settings of Update.tmp back into the files.
+                    dCtrlr.Cfg.PgmUpdatePerformed = true;
+                    SaveSPICfg();
+                }
+                catch (System.ComponentModel.Win32Exception e)
+                {
+                    MessageBox.Show(e.Message, "Files.PerformUpdate() Error");
+                }
             }
             return true;
         }
