@@ -71,5 +71,24 @@ namespace SPITests
                 Assert.Equal(0UL, ctrlr.Control.FindReg(8).Regval);
             }
         }
+
+        [Fact]
+        public void WriteAllRegsLeavesEachChannelsImageItsOwn()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                cChannel a = new cChannel("A"), b = new cChannel("B");
+                a.Regs.Add(new cRegister(0x30, 1, "a", 8));
+                b.Regs.Add(new cRegister(0x30, 2, "b", 8));
+                ctrlr.Cfg.ADC.Channels.Add(a);
+                ctrlr.Cfg.ADC.Channels.Add(b);
+
+                ctrlr.Control.WriteAllRegs();
+
+                Assert.Equal(1UL, a.Regs[0].Regval);
+                Assert.Equal(2UL, b.Regs[0].Regval);
+            }
+        }
     }
 }

@@ -302,6 +302,12 @@ namespace SPISupport
         public void SPIWriteEnc(UInt64 addr, byte[] data, Int32 regword_len, string regcomment)
         {
             SPIWriteEnc(addr, data, regword_len, regcomment, false);
+            // A write from outside the register image (a script, a macro) moves the controls on
+            // that register.
+            if (dCtrlr.Cfg.StartRecording == false)
+            {
+                ShowWrittenReg(addr, data, regword_len);
+            }
         }
         
         public void SPIWriteEnc(UInt64 addr, byte[] data, Int32 regword_len, string regcomment, bool override_device_index_log)
@@ -311,7 +317,6 @@ namespace SPISupport
             if (dCtrlr.Cfg.StartRecording == false)
             {
                 SPIWrite(addr, data, regword_len);
-                ShowWrittenReg(addr, data, regword_len);
 
                 if (dCtrlr.Cfg.EnTS)
                 {

@@ -64,7 +64,7 @@ namespace SPISupport
                 reg.Regval = (regvalue >> RegShift(ctrl, k)) & 0xFF;
                 if (write)
                 {
-                    SPIWriteEnc(reg.Regaddr, new BitVector(reg.RegLen, reg.Regval).ToBytes(), reg.RegLen, reg.Regcomment);
+                    WriteImageReg(reg);
                 }
             }
             ctrl.Value = val;

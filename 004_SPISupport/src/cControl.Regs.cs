@@ -252,9 +252,19 @@ namespace SPISupport
             {
                 foreach (cRegister reg in chan.Regs)
                 {
-                    SPIWriteEnc(reg.Regaddr, new BitVector(reg.RegLen, reg.Regval).ToBytes(), reg.RegLen, reg.Regcomment);
+                    WriteImageReg(reg);
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes a register of the image to the device. The image already holds the value, so
+        /// SPIWriteEnc's own update of the first register with that address, which may be another
+        /// channel's, is left out.
+        /// </summary>
+        private void WriteImageReg(cRegister reg)
+        {
+            SPIWriteEnc(reg.Regaddr, new BitVector(reg.RegLen, reg.Regval).ToBytes(), reg.RegLen, reg.Regcomment, false);
         }
 
         /// <summary>
