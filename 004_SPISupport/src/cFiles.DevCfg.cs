@@ -289,11 +289,11 @@ namespace SPISupport
             cal.CalArray.AddRange(File.ReadAllLines(dCtrlr.Cfg.CalFilename));
             foreach (string line in cal.CalArray)
             {
-                List<cXMLAttr> attrs = ParseCalLine(line);
-                if (line.Trim().StartsWith("<Desc "))
-                    cal.Desc = attrs[0].Value;
-                if (line.Trim().StartsWith("<Rev "))
-                    cal.Rev = attrs[0].Value;
+                string trimmed = line.Trim();
+                if (trimmed.StartsWith("<Desc "))
+                    cal.Desc = ParseCalLine(line)[0].Value;
+                else if (trimmed.StartsWith("<Rev "))
+                    cal.Rev = ParseCalLine(line)[0].Value;
             }
 
             // Controls take their initial values only while a cal is loaded.
