@@ -39,24 +39,28 @@ namespace SPITests
         }
 
         [Fact]
-        public void AddMakesTheChipSelectCopiesAndTheStartUpFile()
+        public void AddMakesTheChipSelectCopiesBesideACfgInAFolderWithADot()
         {
             using (TestEnv env = new TestEnv())
             using (GrpLauncherForm form = new GrpLauncherForm())
             {
+                string dir = Path.Combine(env.Dir, "x.y");
+                Directory.CreateDirectory(dir);
+                File.Copy("Cfgs/DevAR01.cal", Path.Combine(dir, "DevAR01.cal"));
+                File.WriteAllText(Path.Combine(dir, "DevAR01.cfg"), File.ReadAllText("Cfgs/DevAR01.cfg").Replace("Cfgs/DevAR01.cal", Path.Combine(dir, "DevAR01.cal")));
                 Field<TextBox>(form, "StartUpFilenameTBx").Text = "DevB";
                 Call(form, "StartUpFilenameTBx_Leave");
                 Field<ComboBox>(form, "ChipSelCmbBx").Text = "2";
-                Field<TextBox>(form, "DevCfgFilenameTBx").Text = "Cfgs/DevAR01.cfg";
+                Field<TextBox>(form, "DevCfgFilenameTBx").Text = Path.Combine(dir, "DevAR01.cfg");
 
                 Call(form, "AddBtn_Click");
 
                 Assert.Equal("[2]     DevB.stp", Field<ListBox>(form, "CfgsLBx").Items[1]);
-                string cfg = File.ReadAllText("Cfgs/DevAG1R01.cfg");
-                Assert.Contains("<DeviceCal Parameter=\"Cfgs/DevAG1R01.cal\" />", cfg);
+                string cfg = File.ReadAllText(Path.Combine(dir, "DevAG1R01.cfg"));
+                Assert.Contains("<DeviceCal Parameter=\"" + Path.Combine(dir, "DevAG1R01.cal") + "\" />", cfg);
                 Assert.Contains("<ChipSel Parameter=\"2\" />", cfg);
-                Assert.Equal("<!-- Cfgs/DevAG1R01.cal -->", File.ReadAllLines("Cfgs/DevAG1R01.cal")[1]);
-                Assert.Contains("<DevCfg Parameter=\"Cfgs/DevAG1R01.cfg\"/>", File.ReadAllText("DevB.stp"));
+                Assert.Equal("<!-- " + Path.Combine(dir, "DevAG1R01.cal") + " -->", File.ReadAllLines(Path.Combine(dir, "DevAG1R01.cal"))[1]);
+                Assert.Contains("<DevCfg Parameter=\"" + Path.Combine(dir, "DevAG1R01.cfg") + "\"/>", File.ReadAllText("DevB.stp"));
             }
         }
     }

@@ -501,11 +501,10 @@ namespace SPIGroupLauncher
                 do
                 {
                     i++;
-                    index = DevCfgFilenameTBx.Text.IndexOf(".");
+                    index = DevCfgFilenameTBx.Text.IndexOf(".", DevCfgFilenameTBx.Text.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     // The copy's name puts "G" and the counter three characters before the first
-                    // dot, e.g. "Cfgs\ABC_R03.cfg" with i = 1 gives "Cfgs\ABC_G1R03.cfg". The
-                    // first dot anywhere in the path is used, so a dot in a folder name moves the
-                    // insertion point, and fewer than three characters before the dot makes
+                    // dot of the file's name, e.g. "Cfgs\ABC_R03.cfg" with i = 1 gives
+                    // "Cfgs\ABC_G1R03.cfg"; fewer than three characters before that dot makes
                     // Substring throw.
                     tempfilename = DevCfgFilenameTBx.Text.Substring(0, index - 3) + "G" + i.ToString() + DevCfgFilenameTBx.Text.Substring(index - 3, DevCfgFilenameTBx.Text.Length - index + 3);
                     fi2 = new FileInfo(tempfilename);
@@ -527,9 +526,9 @@ namespace SPIGroupLauncher
                 } while (boo);
 
                 // The DDCal cfg filename also needs to be changed to match.
-                index = DDCalFile.IndexOf(".");
+                index = DDCalFile.IndexOf(".", DDCalFile.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 // The calibration copy gets the same "G" and counter as the cfg copy so the pair
-                // stays matched; the same three-characters-before-the-first-dot rule applies.
+                // stays matched; the same three-characters-before-the-file's-first-dot rule applies.
                 tempddcal = DDCalFile.Substring(0, index - 3) + "G" + i.ToString() + DDCalFile.Substring(index - 3, DDCalFile.Length - index + 3);
                 fi3 = new FileInfo(tempddcal);
 
