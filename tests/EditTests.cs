@@ -52,18 +52,42 @@ namespace SPITests
             {
                 cCtrlr ctrlr = env.StartProgram("SPI.cfg");
                 Control gain = env.Ctrl(ctrlr, "GainTBx");
+                string loaded = gain.Text;
+                // Above AcceptableMax 3FFF: refused, the box shows the cal's value again.
+                gain.Text = "4000";
+                ctrlr.Control.Any_Leave(gain, EventArgs.Empty);
+                Assert.Equal(loaded, gain.Text);
+
                 gain.Text = "1234";
                 ctrlr.Control.Any_Leave(gain, EventArgs.Empty);
                 // StdByteOrder: the control's own register, 10, takes the high byte.
                 Assert.Equal(0x12, Board(ctrlr, 0x10));
                 Assert.Equal(0x34, Board(ctrlr, 0xF));
 
-                // Above AcceptableMax 3FFF: refused, the registers keep their values.
-                gain.Text = "4000";
-                ctrlr.Control.Any_Leave(gain, EventArgs.Empty);
-                Assert.Equal(0x12, Board(ctrlr, 0x10));
-                Assert.Equal(0x34, Board(ctrlr, 0xF));
-                Assert.Equal("1234", gain.Text);
+                // A write to the lower register, as a script or a macro makes it, shows in the box.
+                ctrlr.Control.SPIWriteEnc(0xF, new byte[] { 0x77 }, 8, "gain_lsb");
+                Assert.Equal("1277", gain.Text);
+            }
+        }
+
+        [Fact]
+        public void ASoftResetWritesItsBitThenLeavesTheResetValueInTheImage()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                Control reset = env.Ctrl(ctrlr, "ResetBtn");
+                // A device that clears the bit itself: the board keeps the pulse, the image the
+                // reset value.
+                ctrlr.Control.FindCtrl("SPISupport", "ResetBtn").SelfResetWithoutWrite = true;
+                ctrlr.Control.Any_Click(reset, EventArgs.Empty);
+                Assert.Equal(0x20, Board(ctrlr, 0));
+                Assert.Equal(0UL, ctrlr.Control.FindReg(0).Regval);
+
+                // The shipped cfg's: the reset value is written as well.
+                ctrlr.Control.FindCtrl("SPISupport", "ResetBtn").SelfResetWithoutWrite = false;
+                ctrlr.Control.Any_Click(reset, EventArgs.Empty);
+                Assert.Equal(0, Board(ctrlr, 0));
             }
         }
 

@@ -832,6 +832,7 @@ namespace SPISupport
 
                     //stuff added for how cal file loads work
                     thectrl.Text = ctrlval.ToString("X");
+                    ctrl.PrevText = thectrl.Text;
                     ctrl.Value = ctrlval;
                     ctrl.InitialValue = ctrlval;
 

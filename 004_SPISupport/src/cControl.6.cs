@@ -491,7 +491,7 @@ namespace SPISupport
                     }
                     if (fcn_ctrl.FxNames.Contains("SetReg"))
                     {
-                        SetRegs(ref fcn_ctrl, val, true, false, true);
+                        SetRegs(ref fcn_ctrl, val, true, true, true);
                     }
                     if (fcn_ctrl.FxNames.Contains("ActuateCtrl"))
                     {

@@ -29,8 +29,9 @@ namespace SPISupport
         /// Puts val into the control's bit field of its registers, keeping their other bits, and
         /// with write set writes each register to the device. A combo box or list box gives the
         /// position of its item, which stands for that item's key. With allowreset a self-resetting
-        /// control then writes its reset value. With update the controls on the same registers
-        /// show the new bits.
+        /// control then puts its reset value into the image, and writes it too unless the device
+        /// clears the bits itself (SelfResetWithoutWrite). With update the controls on the same
+        /// registers show the new bits.
         /// </summary>
         public void SetRegs(ref cCtrl ctrl, ulong val, bool write, bool allowreset, bool update)
         {
@@ -71,7 +72,7 @@ namespace SPISupport
 
             if (ctrl.SelfReset && allowreset)
             {
-                SetRegs(ref ctrl, ctrl.ResetValue, write, false, update);
+                SetRegs(ref ctrl, ctrl.ResetValue, write && !ctrl.SelfResetWithoutWrite, false, update);
             }
             else if (update)
             {

@@ -315,8 +315,8 @@ namespace SPISupport
         {
             ulong regB = dCtrlr.Cfg.NewSPIProtocol ? 9UL : 4UL;
             ulong regA = dCtrlr.Cfg.NewSPIProtocol ? 8UL : 5UL;
-            SPIWriteEnc(regB, new byte[] { (byte)dCtrlr.Cfg.Reg4Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_secondary" : "device_index_B");
-            SPIWriteEnc(regA, new byte[] { (byte)dCtrlr.Cfg.Reg5Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_primary" : "device_index_A");
+            SPIWriteEnc(regB, new byte[] { (byte)dCtrlr.Cfg.Reg4Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_secondary" : "device_index_B", false);
+            SPIWriteEnc(regA, new byte[] { (byte)dCtrlr.Cfg.Reg5Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_primary" : "device_index_A", false);
             if (update)
             {
                 foreach (ulong addr in new[] { regB, regA })
@@ -332,8 +332,8 @@ namespace SPISupport
         }
 
         /// <summary>
-        /// A register written to the device: its image takes the data and the controls on it show
-        /// it, on the window's thread.
+        /// A register written to the device: its image takes the data and the controls on it, also
+        /// those that span it from a register above, show it, on the window's thread.
         /// </summary>
         private void ShowWrittenReg(ulong addr, byte[] data, int len)
         {
@@ -341,7 +341,14 @@ namespace SPISupport
             if (reg != null)
             {
                 reg.Regval = new BitVector(len, data).Value;
-                LoadCtrls("SPISupport", false, addr);
+                foreach (cCtrl ctrl in AllCtrls("SPISupport"))
+                {
+                    int index = ctrl.ChOwner.Regs.IndexOf(reg);
+                    if (index != -1 && index <= ctrl.Regindex && index > ctrl.Regindex - ctrl.Regcnt)
+                    {
+                        LoadCtrls("SPISupport", false, ctrl.Regaddr);
+                    }
+                }
             }
         }
 

@@ -424,10 +424,12 @@ namespace SPISupport
                 }
             }
             // Wired once the cCtrl exists: a slider sets its registers on mouse up, and a label's
-            // text changes drive its modifiers.
+            // text changes drive its modifiers. The mouse goes to the slider's track bar, whose
+            // mouse up is handed on as the slider's.
             if (CtrlType == "CSldr")
             {
-                MyControl.MouseUp += new MouseEventHandler(dCtrlr.Control.Any_MouseUp);
+                SliderControl slider = (SliderControl)MyControl;
+                slider.TrackBar1.MouseUp += delegate(object trackbar, MouseEventArgs mouse) { dCtrlr.Control.Any_MouseUp(slider, mouse); };
             }
             if (CtrlType == "Lbl")
             {
