@@ -74,6 +74,16 @@ namespace SPISupport
 
         private void SaveBtn_Click(object sender, EventArgs e)
         {
+            // A device whose cfg names no group asks for the group's file, as Save As does.
+            if (string.IsNullOrEmpty(dCtrlr.Cfg.MacroGroupFilename))
+            {
+                string file = dCtrlr.MW.AskFile(new SaveFileDialog(), "Macro group files (*.mgp)|*.mgp");
+                if (file == null)
+                {
+                    return;
+                }
+                dCtrlr.Cfg.MacroGroupFilename = file;
+            }
             dCtrlr.Files.SaveMacroGrp(dCtrlr.Cfg.MacroGroupFilename);
         }
 

@@ -556,23 +556,28 @@ namespace SPISupport
             }
 
             //Compare the two cals
-            if (Compare() != 0)
+            int compared = Compare();
+
+            // Restore the snapshot taken at the start, also when Compare aborts, write it to the
+            // chip and show it in the controls, undoing the soft reset or file load.
+            if (dCtrlr.Control.ConvertCalToAllRegs("SPISupport", dTmpCal1, true) != 0)
+            {
+                MessageBox.Show("Error in Control.ConvertCalToAllRegs().");
+                return;
+            }
+            dCtrlr.Cfg.CalDesc = dTmpCal1.Desc;
+
+            dCtrlr.Control.WriteAllRegs();
+            dCtrlr.Control.LoadRegIndexes("SPISupport");
+            dCtrlr.Control.LoadCtrls("SPISupport", true, 0);
+
+            if (compared != 0)
             {
                 MessageBox.Show("Error in Compare().");
                 return;
             }
 
             ShowErrorList();
-
-            // Restore the snapshot taken at the start and write it to the chip, undoing the soft
-            // reset or file load. This is reached only when Compare succeeds.
-            if (dCtrlr.Control.ConvertCalToAllRegs("SPISupport", dTmpCal1, true) != 0)
-            {
-                MessageBox.Show("Error in Control.ConvertCalToAllRegs().");
-                return;
-            }
-
-            dCtrlr.Control.WriteAllRegs();
 
             // Saving comes after ShowErrorList because the file is written from the list box rows.
             if (dSaveToFile)
@@ -709,7 +714,7 @@ namespace SPISupport
 
             // Registers are matched by position, so both lists must have the same length and the
             // same address at every index. Any mismatch aborts the compare, and Process then
-            // returns before showing the list or restoring the registers.
+            // restores the registers but shows no list.
             if (tmpRegList1.Count != tmpRegList2.Count)
             {
                 MessageBox.Show("The two cals to be compared are different in size. Function aborted.");

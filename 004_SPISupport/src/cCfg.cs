@@ -30,6 +30,7 @@ namespace SPISupport
         cCluster dAUX = new cCluster();
         string dAuxiliaryPath = Path.Combine(Application.StartupPath, "Aux-cfgs");
         string dBoardVersion = "";
+        string dCalDesc = "";
         cCalDiffDlg dCalDiffDlg;
         string dCalFilename = "";
         List<string> dCfgFileStr = new List<string>();
@@ -46,6 +47,7 @@ namespace SPISupport
         bool dDebugInProgress;
         string dDebugLocalNetworkAddr = "";
         string dDefaultUSBChan = "Ezusb-0";
+        cCfg dDefaults;
         bool dDeleteTransferFunction;
         bool dDevCfgFileIsPublished;
         string dDevCfgsPath = Path.Combine(Application.StartupPath, "Cfgs");
@@ -195,6 +197,8 @@ namespace SPISupport
             dPollTimer = new cPollTimer(owner, new Timer());
             dTSTimer.Tick += new EventHandler(owner.Control.TStimer_Tick);
             LoadHardware("Hardware.xml");
+            // The settings before any device cfg names them.
+            dDefaults = (cCfg)MemberwiseClone();
         }
 
         public List<cActionItem> ActionItems
@@ -261,6 +265,15 @@ namespace SPISupport
         {
             get { return dBoardVersion; }
             set { dBoardVersion = value; }
+        }
+
+        /// <summary>
+        /// The Desc of the device cal that was read last, which Save Cal writes.
+        /// </summary>
+        public string CalDesc
+        {
+            get { return dCalDesc; }
+            set { dCalDesc = value; }
         }
 
         public cCalDiffDlg CalDiffDlg
@@ -367,6 +380,15 @@ namespace SPISupport
         {
             get { return dDefaultUSBChan; }
             set { dDefaultUSBChan = value; }
+        }
+
+        /// <summary>
+        /// A copy of the settings as construction left them; the objects they hold are shared.
+        /// </summary>
+        public cCfg Defaults
+        {
+            get { return dDefaults; }
+            set { dDefaults = value; }
         }
 
         public bool DeleteTransferFunction

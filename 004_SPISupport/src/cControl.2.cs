@@ -470,8 +470,7 @@ namespace SPISupport
         [Scriptable(Description = "Unloads the old cfg and loads a new cfg.")]
         public void NewCfg(string filename)
         {
-            dCtrlr.Cfg.DeviceCfgFilename = filename;
-            dCtrlr.MW.EndInvoke(dCtrlr.MW.BeginInvoke(new InvokeDelegate(dCtrlr.MW.NewCfg)));
+            dCtrlr.MW.EndInvoke(dCtrlr.MW.BeginInvoke(new Action<string>(dCtrlr.MW.NewCfg), filename));
         }
 
 

@@ -84,7 +84,7 @@ namespace SPISupport
             FillChannelInfo(caller, ref global, ref adcbase, ref adc, ref aux, ref eng, ref engadc, ref engaux);
 
             cCal cal = new cCal();
-            cal.Desc = Path.GetFileNameWithoutExtension(dCtrlr.Cfg.CalFilename);
+            cal.Desc = dCtrlr.Cfg.CalDesc;
             cal.Rev = dCtrlr.Cfg.Revisions.DevCalRev;
             cal.CalArray.Add("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
             cal.CalArray.Add("<!-- " + Path.GetFileName(dCtrlr.Cfg.CalFilename) + " -->");

@@ -86,7 +86,8 @@ namespace SPISupport
             // inhibitor is lifted, so the state from an earlier load does not carry over.
             if (Decrypt(ref MStream))
             {
-                dCtrlr.Cfg.MenuInhibitorsList.Add("LaunchMacroEditorMItem");
+                if (!dCtrlr.Cfg.MenuInhibitorsList.Contains("LaunchMacroEditorMItem"))
+                    dCtrlr.Cfg.MenuInhibitorsList.Add("LaunchMacroEditorMItem");
                 if (dCtrlr.Cfg.MacroEditorDlg != null)
                 {
                     dCtrlr.Cfg.MacroEditorDlg.Close();

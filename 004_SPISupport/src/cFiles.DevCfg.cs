@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
@@ -42,6 +43,18 @@ namespace SPISupport
         };
 
         /// <summary>
+        /// The cCfg properties that the other DEVICE elements set.
+        /// </summary>
+        private static readonly string[] dDeviceSettings =
+        {
+            "MainWinLt", "MainWinTp", "MainWinWt", "MainWinHt", "TransferReg", "TransferBit", "ExtSyncBit",
+            "MemoryMapFileLoaded", "MemoryMapProfileIndexReg", "MemoryMapRegMSB", "MemoryMapRegLSB",
+            "MemoryMapManTxTrigBit", "MemoryMapProfileBlockLength", "MemoryMapSingleProfileBitLength",
+            "MemoryMapCoefficientBlockLength", "MemoryMapSingleCoefficientBitLength", "ModifyDeviceIDList",
+            "AltDeviceIDName", "AltDeviceIDDesc", "AltDeviceIDValue", "EngAccessMode", "ChipSel", "EnPPortInterface",
+        };
+
+        /// <summary>
         /// The key line of a control extension; its value line follows it.
         /// </summary>
         private List<cXMLAttr> dCtrlExtKey = new List<cXMLAttr>();
@@ -59,6 +72,17 @@ namespace SPISupport
 
             dCtrlr.Cfg.CfgFileStr.Clear();
             dCtrlr.Cfg.CfgFileStr.AddRange(File.ReadAllLines(filename));
+
+            // A DEVICE setting that this cfg doesn't name is at its default, not the previous cfg's,
+            // and the chip grade is this cfg's alone.
+            foreach (string prop in dDeviceParameters.Values.Concat(dDeviceHexParameters.Values).Concat(dDeviceSettings))
+            {
+                PropertyInfo pi = typeof(cCfg).GetProperty(prop);
+                pi.SetValue(dCtrlr.Cfg, pi.GetValue(dCtrlr.Cfg.Defaults, null), null);
+            }
+            dCtrlr.Cfg.ChipGrade.Clear();
+            dCtrlr.Cfg.IO = new cIO();
+            dCtrlr.Cfg.PPortItems = new cPPortItems();
 
             XmlReaderSettings xmlSettings = new XmlReaderSettings();
             xmlSettings.ConformanceLevel = ConformanceLevel.Fragment;
@@ -287,13 +311,12 @@ namespace SPISupport
 
             cCal cal = new cCal();
             cal.CalArray.AddRange(File.ReadAllLines(dCtrlr.Cfg.CalFilename));
+            // The cal's Desc is kept for Save Cal; a cal without one is described by its name.
+            dCtrlr.Cfg.CalDesc = Path.GetFileNameWithoutExtension(dCtrlr.Cfg.CalFilename);
             foreach (string line in cal.CalArray)
             {
-                string trimmed = line.Trim();
-                if (trimmed.StartsWith("<Desc "))
-                    cal.Desc = ParseCalLine(line)[0].Value;
-                else if (trimmed.StartsWith("<Rev "))
-                    cal.Rev = ParseCalLine(line)[0].Value;
+                if (line.Trim().StartsWith("<Desc "))
+                    dCtrlr.Cfg.CalDesc = ParseCalLine(line)[0].Value;
             }
 
             // Controls take their initial values only while a cal is loaded.

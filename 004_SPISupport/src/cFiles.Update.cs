@@ -21,7 +21,7 @@ namespace SPISupport
         /// <summary>
         /// The program update, with Cfg.UpdateStatusDlg (when set) showing each step: backs the
         /// program's files up, keeps the start-up file's settings in Update.tmp, copies the
-        /// installer into the update folder and starts it. False when no installer was found.
+        /// installer into the update folder and starts it. False when no installer was started.
         /// </summary>
         public bool PerformUpdate()
         {
@@ -58,13 +58,14 @@ namespace SPISupport
                     // The next start puts the settings of Update.tmp back into the files.
                     dCtrlr.Cfg.PgmUpdatePerformed = true;
                     SaveSPICfg();
+                    return true;
                 }
                 catch (System.ComponentModel.Win32Exception e)
                 {
                     MessageBox.Show(e.Message, "Files.PerformUpdate() Error");
                 }
             }
-            return true;
+            return false;
         }
 
         /// <summary>

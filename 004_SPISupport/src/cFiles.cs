@@ -739,8 +739,6 @@ namespace SPISupport
             string dll = "";
             List<cXMLAttr> attrlist = new List<cXMLAttr>();
 
-            dCtrlr.Cfg.ChipGrade.Clear();
-
             // Only -1 (no name or file not found) stops here. Any other nonzero result from the
             // revision check lets the DLL lookup go ahead.
             temp = CheckCfgFormat(filename);

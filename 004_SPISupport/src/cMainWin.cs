@@ -80,13 +80,8 @@ namespace SPISupport
         /// </summary>
         private bool LoadDevCfg()
         {
-            if (dCtrlr.Files.CheckCfgFormat(dCtrlr.Cfg.DeviceCfgFilename) == -1)
+            if (!CheckDevCfg(dCtrlr.Cfg.DeviceCfgFilename))
             {
-                return false;
-            }
-            if (!dCtrlr.Files.ConfirmRequestedDLL(dCtrlr.Cfg.DeviceCfgFilename))
-            {
-                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgCheckFailed, dCtrlr.Cfg.DeviceCfgFilename, 1);
                 return false;
             }
 
@@ -106,6 +101,24 @@ namespace SPISupport
             UpdateMWCaption();
             ApplySettings();
             PgmUpdateTSMItem.Visible = dCtrlr.Cfg.EnEng;
+            return true;
+        }
+
+        /// <summary>
+        /// Checks a device cfg and the DLL its revision asks for, showing the error when it can't
+        /// be used.
+        /// </summary>
+        private bool CheckDevCfg(string filename)
+        {
+            if (dCtrlr.Files.CheckCfgFormat(filename) == -1)
+            {
+                return false;
+            }
+            if (!dCtrlr.Files.ConfirmRequestedDLL(filename))
+            {
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgCheckFailed, filename, 1);
+                return false;
+            }
             return true;
         }
 
@@ -131,11 +144,15 @@ namespace SPISupport
         }
 
         /// <summary>
-        /// Drops the pages, controls and registers of the device and loads Cfg.DeviceCfgFilename
-        /// as the start does.
+        /// Drops the pages, controls and registers of the device and loads the device cfg in
+        /// filename as the start does. A file that is no usable device cfg leaves the device as it is.
         /// </summary>
-        public void NewCfg()
+        public void NewCfg(string filename)
         {
+            if (!CheckDevCfg(filename))
+            {
+                return;
+            }
             foreach (TabPage page in tabControl1.TabPages)
             {
                 page.Dispose();
@@ -150,6 +167,8 @@ namespace SPISupport
             dCtrlr.Cfg.EngADC.Clear();
             dCtrlr.Cfg.EngAUX.Clear();
             dCtrlr.Cfg.MacroGroupFilename = null;
+            dCtrlr.Cfg.MacroGroup = new cMacroGroup();
+            dCtrlr.Cfg.DeviceCfgFilename = filename;
             LoadDevCfg();
         }
 
@@ -193,8 +212,7 @@ namespace SPISupport
             string file = AskFile(new OpenFileDialog(), "Device cfg files (*.cfg)|*.cfg");
             if (file != null)
             {
-                dCtrlr.Cfg.DeviceCfgFilename = file;
-                NewCfg();
+                NewCfg(file);
             }
         }
 
@@ -229,7 +247,7 @@ namespace SPISupport
         /// <summary>
         /// The file the user picks in the device folder, null when cancelled.
         /// </summary>
-        private string AskFile(FileDialog fd, string filter)
+        internal string AskFile(FileDialog fd, string filter)
         {
             fd.Filter = filter + "|All files (*.*)|*.*";
             fd.InitialDirectory = dCtrlr.Cfg.DevCfgsPath;
@@ -290,10 +308,10 @@ namespace SPISupport
         {
             dCtrlr.Cfg.UpdateStatusDlg = new UpdateStatusDlg();
             dCtrlr.Cfg.UpdateStatusDlg.Show(this);
-            bool found = dCtrlr.Files.PerformUpdate();
+            bool started = dCtrlr.Files.PerformUpdate();
             dCtrlr.Cfg.UpdateStatusDlg.Close();
             dCtrlr.Cfg.UpdateStatusDlg = null;
-            WriteToStatusBar(found ? "Program update prepared" : "No installer found in " + dCtrlr.Cfg.LocalNetworkInstallerAddr, false);
+            WriteToStatusBar(started ? "Program update prepared" : "No installer started from " + dCtrlr.Cfg.LocalNetworkInstallerAddr, false);
         }
 
         private void RunMacrosTSMItem_Click(object sender, EventArgs e)
