@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SPISupport;
@@ -9,21 +10,29 @@ namespace SPITests
     {
         /// <summary>
         /// Opens the editor from the running SPI program, as its Tools menu does, and loads the
-        /// shipped device cfg as the editor's Device Cfg Open does.
+        /// shipped device cfg as the editor's Device Cfg Open does with the name its file dialog
+        /// gives, after Set Page Cfg Path chose pagecfgpath (if any).
         /// </summary>
-        private static VisualCfgEd.cCtrlr OpenEditorOnShippedDevice(cCtrlr ctrlr)
+        private static VisualCfgEd.cCtrlr OpenEditorOnShippedDevice(cCtrlr ctrlr, string filename = "Cfgs/DevAR01.cfg", string pagecfgpath = null)
         {
             ctrlr.LoadVisualCfgEd();
             VisualCfgEd.cCtrlr vce = (VisualCfgEd.cCtrlr)ctrlr.Cfg.VisualCfgEdCtrlr;
+            vce.Cfg.PageCfgPath = pagecfgpath;
             vce.Cfg.PageAddedFromCfg = true;
-            vce.Files.ReadDeviceInfo("Cfgs/DevAR01.cfg");
-            vce.Cfg.DeviceCfgFilename = "Cfgs/DevAR01.cfg";
-            vce.Files.ReadDevCfg("Cfgs/DevAR01.cfg");
+            vce.Files.ReadDeviceInfo(filename);
+            vce.Cfg.DeviceCfgFilenameBase = vce.Files.ExtractFilenameBase(filename);
+            vce.Cfg.DeviceCfgFilename = filename;
+            vce.Files.ReadDevCfg(filename);
             vce.Files.ReadDeviceCal(vce.Cfg.DeviceCalFilename);
             ctrlr.Control.LoadRegIndexes("VisualCfgEd");
             ctrlr.Control.LoadCtrls("VisualCfgEd", true, 0);
             vce.Control.SetOPMode(true);
             vce.Cfg.PageAddedFromCfg = false;
+            if (pagecfgpath != null)
+            {
+                vce.Cfg.PagesGrpFilename = pagecfgpath + "\\" + vce.Cfg.DeviceCfgFilenameBase + ".pgp";
+                vce.Control.CreateGrpPage();
+            }
             vce.Show();
             return vce;
         }
@@ -48,6 +57,20 @@ namespace SPITests
                 Assert.Equal("RBtn", vce.Control.GetNodeType("ClkDivRBtn2"));
                 Assert.Same(vce.Cfg.Global.Pages[0], vce.Control.FindPage("GlobalPage001"));
                 Assert.Null(vce.Control.FindPage("NoPage"));
+            }
+        }
+
+        [Fact]
+        public void DeviceCfgPickedInTheFileDialogLoadsItsPagesAndNamesThePagesGrpFileAfterTheDevice()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                // Mono's file dialog, starting in .\Cfgs, gives the picked file as .\Cfgs/DevAR01.cfg.
+                VisualCfgEd.cCtrlr vce = OpenEditorOnShippedDevice(env.StartProgram("SPI.cfg"), @".\Cfgs/DevAR01.cfg", env.Dir);
+
+                Assert.Equal("DevAR01", vce.Cfg.DeviceCfgFilenameBase);
+                Assert.Equal(new[] { "GlobalPage001", "GlobalPage002" }, vce.MW.TreeView1.Nodes.Cast<TreeNode>().Select(n => n.Name));
+                Assert.True(File.Exists(Path.Combine(env.Dir, "DevAR01.pgp")));
             }
         }
 

@@ -2497,13 +2497,14 @@ namespace VisualCfgEd
       int    slh_pos = 0;
       int    dot_pos = 0;
 
-      // The base ends at the first dot. The three characters before that dot become both partial
-      // revisions. For example, "C:\d\DevX001.cfg" gives the base "DevX001" and the revision
-      // "001".
+      // The base runs from the last slash or backslash (a file dialog under Mono gives
+      // ".\Cfgs/DevX001.cfg") to the first dot after it. The three characters before that dot
+      // become both partial revisions. For example, "C:\d\DevX001.cfg" gives the base "DevX001"
+      // and the revision "001".
       if ( complete_filename.Contains(".") )
       {
-        slh_pos = complete_filename.LastIndexOf(@"\");
-        dot_pos = complete_filename.IndexOf(".");
+        slh_pos = complete_filename.LastIndexOfAny( new char[] { '\\', '/' } );
+        dot_pos = complete_filename.IndexOf( ".", slh_pos + 1 );
 
         str_ret = complete_filename.Substring( slh_pos + 1, dot_pos - slh_pos - 1 );
         dCtrlr.Cfg.Revisions.DevCfgPartialRev = complete_filename.Substring( dot_pos - 3, 3 );
