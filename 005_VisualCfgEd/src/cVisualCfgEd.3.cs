@@ -540,7 +540,7 @@ namespace VisualCfgEd {
             }
             // The start point, end point and cursor are all the click point here, so this draws
             // the rectangle at zero size; dOldPageEndPt is then set so the next move can erase it.
-            DrawDragRect(g, false, dPageStartPt, dPageEndPt, new Point(e.X, e.Y));
+            DrawDragRect(g, (Control)sender, false, dPageStartPt, dPageEndPt, new Point(e.X, e.Y));
             dOldPageEndPt.X = e.X;
             dOldPageEndPt.Y = e.Y;
             break;
@@ -682,7 +682,7 @@ namespace VisualCfgEd {
         case UIModes.ctrlrmode: //controller mode to select control - panel starts with focus
           // The rectangle from the previous end point is passed so it can be redrawn with the
           // erase flag set, before the new end point is stored.
-          DrawDragRect(g, true, dPageStartPt, dOldPageEndPt, new Point(e.X, e.Y));
+          DrawDragRect(g, (Control)sender, true, dPageStartPt, dOldPageEndPt, new Point(e.X, e.Y));
           dOldPageEndPt.X = e.X;
           dOldPageEndPt.Y = e.Y;
           break;

@@ -53,7 +53,7 @@ namespace VisualCfgEd
 						dPanelEndPt.X= e.X;
 						dPanelEndPt.Y= e.Y;
 
-						DrawDragRect(g, true, dPanelStartPt, dPanelEndPt, dPanelEndPt);
+						DrawDragRect(g, (Control)sender, true, dPanelStartPt, dPanelEndPt, dPanelEndPt);
                         // The rectangle is built from the stored corner points. If the end lies
                         // left of or above the start, the width or height is negative, and
                         // IntersectsWith then matches nothing.
@@ -409,7 +409,7 @@ namespace VisualCfgEd
 						ReDrawAllCtrls();
 
 						Graphics g = ((GroupBox)sender).CreateGraphics();
-						DrawDragRect(g, false, dGrpStartPt, dGrpEndPt, new Point(e.X, e.Y));
+						DrawDragRect(g, (Control)sender, false, dGrpStartPt, dGrpEndPt, new Point(e.X, e.Y));
 							
 						break;
 	
@@ -459,6 +459,9 @@ namespace VisualCfgEd
 								dPanelToSelPtYOSList.Add(t2 + ((Control)sender).Top - dGrpList[i].Top);
 							}
 						}
+						// Disabling ends the mouse capture on Windows, so the panel's handlers take the
+						// rest of the drag; Mono keeps it with the hidden group.
+						((Control)sender).Capture = false;
 
 						//erase each group by writing only background-coloued rectangle to them
 						//these groups are erased in a different manner, because otherwise, the groups are
@@ -605,7 +608,7 @@ namespace VisualCfgEd
 				switch (dInputMode) 
 				{
 					case 1 : 
-						DrawDragRect(g, true, dGrpStartPt, dGrpEndPt, new Point(t1, t2));
+						DrawDragRect(g, (Control)sender, true, dGrpStartPt, dGrpEndPt, new Point(t1, t2));
 						dGrpEndPt.X= t1;
 						dGrpEndPt.Y= t2;
 						break;
@@ -961,6 +964,9 @@ namespace VisualCfgEd
 								dGrpToSelPtYOSList.Add(t2 + ((Control)sender).Top - dGrpCtrlList[i].Top);
 							}
 						}
+						// Disabling ends the mouse capture on Windows, so the group's handlers take the
+						// rest of the drag; Mono keeps it with the hidden control.
+						((Control)sender).Capture = false;
 
 						//erase each control by writing only background-coloued rectangle to them
 						//these controls are erased in a different manner, because otherwise, the controls are

@@ -157,6 +157,9 @@ namespace VisualCfgEd
                                 dPanelToSelPtYOSList.Add(y + ((Control)sender).Top - dControlList[i].Top);
                             }
                         }
+                        // Disabling ends the mouse capture on Windows, so the panel's handlers
+                        // take the rest of the drag; Mono keeps it with the hidden control.
+                        ((Control)sender).Capture = false;
 
                         // Clears the area under each selected control, widened by 5 pixels on
                         // every side, so the hidden control and its selection marks do not stay
@@ -234,11 +237,20 @@ namespace VisualCfgEd
 
         //*********** Rectangle Drawing  ***************************************************************************************************************
         [SecurityPermission(SecurityAction.LinkDemand, Flags = SecurityPermissionFlag.UnmanagedCode)]
-        private void DrawDragRect(Graphics g, bool rect_exists, Point startpt, Point oldendpt, Point currendpt)
+        private void DrawDragRect(Graphics g, Control surface, bool rect_exists, Point startpt, Point oldendpt, Point currendpt)
         {
             // Draws in XOR raster mode through the native device context, so drawing the same
             // outline twice erases it and restores the pixels under it; with rect_exists true the
-            // old outline is drawn first to erase it, then the new one at currendpt.
+            // old outline is drawn first to erase it, then the new one at currendpt. Where gdi32
+            // is missing (Mono on Linux) the outlines are reversible frames on the surface.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                if (rect_exists == true)
+                    DrawReversibleOutline(surface, startpt, oldendpt);
+                if (dMouseLBDn == true)
+                    DrawReversibleOutline(surface, startpt, currendpt);
+                return;
+            }
             IntPtr hDC = g.GetHdc();
             GetROP2(hDC);
             SetROP2(hDC, DM_XOR);
@@ -278,7 +290,16 @@ namespace VisualCfgEd
         {
             if (ctrl == null) return;
             // XOR outlines move without repainting the parent on each step; every outline drawn
-            // here has to be drawn once more at the same point to erase it.
+            // here has to be drawn once more at the same point to erase it. Without gdi32 they are
+            // reversible frames on the parent.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                if (rect_exists == true)
+                    DrawReversibleOutline(ctrl.Parent, oldpt, oldpt + ctrl.Size);
+                if (dMouseLBDn == true)
+                    DrawReversibleOutline(ctrl.Parent, currpt, currpt + ctrl.Size);
+                return;
+            }
             IntPtr hDC = g.GetHdc();                    //get the handle to the device context                   
                                                            //set the current drawing modes to binary raster operation
             GetROP2(hDC);
@@ -318,7 +339,19 @@ namespace VisualCfgEd
             if (ctrl == null) return;
             // Only the right or bottom edge moves: mode 4 moves the right edge to the mouse X and
             // mode 5 moves the bottom edge to the mouse Y. The top left corner stays fixed at the
-            // control's Left and Top.
+            // control's Left and Top. Without gdi32 the outlines are reversible frames on the
+            // parent.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                if (dInputMode == 4 || dInputMode == 5)
+                {
+                    if (rect_exists == true)
+                        DrawReversibleOutline(ctrl.Parent, ctrl.Location, dInputMode == 4 ? new Point(oldpt.X, ctrl.Bottom) : new Point(ctrl.Right, oldpt.Y));
+                    if (dMouseLBDn == true)
+                        DrawReversibleOutline(ctrl.Parent, ctrl.Location, dInputMode == 4 ? new Point(currpt.X, ctrl.Bottom) : new Point(ctrl.Right, currpt.Y));
+                }
+                return;
+            }
             IntPtr hDC = g.GetHdc();                    //get the handle to the device context                                        
                                                            //set the current drawing modes to binary raster operation
             GetROP2(hDC);

@@ -37,7 +37,7 @@ namespace VisualCfgEd
 						}
 						this.dPageEndPt.X = e.X;
 						this.dPageEndPt.Y = e.Y;
-						this.DrawDragRect(g, true, this.dPageStartPt, this.dPageEndPt, this.dOldPageEndPt);
+						this.DrawDragRect(g, ((System.Windows.Forms.Control)(sender)), true, this.dPageStartPt, this.dPageEndPt, this.dOldPageEndPt);
 						System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(this.dPageStartPt.X, this.dPageStartPt.Y, (this.dPageEndPt.X - this.dPageStartPt.X), (this.dPageEndPt.Y - this.dPageStartPt.Y));
 						SPISupport.cPage Page = this.dCtrlr.Control.FindPage(((System.Windows.Forms.TabPage)(this.tabControl1.TabPages[this.tabControl1.SelectedIndex])).Name);
 						this.dPanelList.Clear();
@@ -210,7 +210,7 @@ namespace VisualCfgEd
 						}
 						this.ReDrawAllCtrls();
 						System.Drawing.Graphics g = ((System.Windows.Forms.Panel)(sender)).CreateGraphics();
-						this.DrawDragRect(g, false, this.dPanelStartPt, this.dPanelEndPt, new System.Drawing.Point(e.X, e.Y));
+						this.DrawDragRect(g, ((System.Windows.Forms.Control)(sender)), false, this.dPanelStartPt, this.dPanelEndPt, new System.Drawing.Point(e.X, e.Y));
 						break;
 					case 2:
 						X = e.X;
@@ -235,6 +235,9 @@ namespace VisualCfgEd
 								this.dPageToSelPtYOSList.Add((Y + ((System.Windows.Forms.Control)(sender)).Top - this.dPanelList[i].Top));
 							}
 						}
+						// Disabling ends the mouse capture on Windows, so the page's handlers take the
+						// rest of the drag; Mono keeps it with the hidden panel.
+						((System.Windows.Forms.Control)(sender)).Capture = false;
 						g = ((System.Windows.Forms.Panel)(sender)).Parent.CreateGraphics();
 						int Adjustment = 5;
 						System.Drawing.SolidBrush b = new System.Drawing.SolidBrush(this.tabControl1.TabPages[this.tabControl1.SelectedIndex].BackColor);
@@ -405,7 +408,7 @@ namespace VisualCfgEd
 				switch (this.dInputMode)
 				{
 					case 1:
-						this.DrawDragRect(g, true, this.dPanelStartPt, this.dPanelEndPt, new System.Drawing.Point(X, Y));
+						this.DrawDragRect(g, ((System.Windows.Forms.Control)(sender)), true, this.dPanelStartPt, this.dPanelEndPt, new System.Drawing.Point(X, Y));
 						this.dPanelEndPt.X = X;
 						this.dPanelEndPt.Y = Y;
 						if ((this.dMouseTSEn == true)) {

@@ -27,6 +27,17 @@ namespace VisualCfgEd
         [DllImport("gdi32.dll")]
         private static extern bool LineTo(IntPtr hdc, int x, int y);
 
+        /// <summary>
+        /// Where gdi32 is missing (Mono on Linux): the outline of the rectangle with corners pt1
+        /// and pt2 in the surface's client coordinates, drawn as a reversible frame on the screen.
+        /// As with the XOR pen, drawing the same outline again erases it.
+        /// </summary>
+        private static void DrawReversibleOutline(Control surface, Point pt1, Point pt2)
+        {
+            Rectangle rect = Rectangle.FromLTRB(Math.Min(pt1.X, pt2.X), Math.Min(pt1.Y, pt2.Y), Math.Max(pt1.X, pt2.X), Math.Max(pt1.Y, pt2.Y));
+            ControlPaint.DrawReversibleFrame(surface.RectangleToScreen(rect), surface.BackColor, FrameStyle.Dashed);
+        }
+
         #endregion
 
         #region Designer fields
