@@ -54,6 +54,14 @@ namespace VisualCfgEd
                 MouseUp -= new System.Windows.Forms.MouseEventHandler(dOwner.CtrlOnMouseUp);
                 SetStyle(ControlStyles.StandardClick, true);
             }
+            // Under Mono the check box's own mouse-up clicks it whatever UserMouse says, and
+            // StandardClick adds a second click that flips it back: there editing turns the flip
+            // off, and a run click is a single one.
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+            {
+                AutoCheck = !edit_mode;
+                SetStyle(ControlStyles.StandardClick, false);
+            }
         }
 
         /// <summary> 

@@ -56,6 +56,15 @@ namespace VisualCfgEd
                 MouseUp -= new System.Windows.Forms.MouseEventHandler(dOwner.GrpCtrlOnMouseUp);
                 SetStyle(ControlStyles.StandardClick, true);
             }
+            // Under Mono the radio button's own mouse-up clicks it whatever UserMouse says,
+            // StandardClick adds a second click, and with AutoCheck off each click flips the
+            // check: there an edit click is two flips that undo each other, and a run click is a
+            // single one that checks it.
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+            {
+                AutoCheck = !edit_mode;
+                SetStyle(ControlStyles.StandardClick, edit_mode);
+            }
         }
 
         /// <summary> 
