@@ -45,8 +45,6 @@ public partial class cSearchDlg : Form {
 	}
 
     private void SearchBtn_Click(object sender, EventArgs e) {
-	// Runs the chosen search from the start of the list, as "<<" does.
-	SearchFirstBtn_Click(sender, e);
 	}
 
     /// <summary>
