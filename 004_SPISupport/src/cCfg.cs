@@ -183,7 +183,6 @@ namespace SPISupport
         public cCfg(cCtrlr owner)
         {
             dCtrlr = owner;
-            dRevisions.DevCalRev = "0.0.0.3";
             // The Any_* handlers only act on chip selects in this list.
             dChipSelects = new List<short> { dChipSel };
             // The program keeps its own files under the user's application-data folder.

@@ -164,9 +164,9 @@ namespace SPISupport
             // set from install config file, not code
             if (dCtrlr.Cfg.EnEng)
             {
-                // use the local network dir, if it and its installer dir exist
+                // use the local network dir, if it exist
                 DirectoryInfo dinfo = new DirectoryInfo(dCtrlr.Cfg.LocalNetworkAddr);
-                if (dinfo.Exists && Directory.Exists(dCtrlr.Cfg.LocalNetworkInstallerAddr))
+                if (dinfo.Exists)
                 {
                     DirectoryInfo net_dinfo = new DirectoryInfo(dCtrlr.Cfg.LocalNetworkInstallerAddr);
 

@@ -137,10 +137,6 @@ namespace SPISupport
             string Name = "";
             List<cXMLAttr> attrlist = new List<cXMLAttr>();
 
-            // a log that isn't there gives -1, as one without a Version does
-            if (!File.Exists(update_log_filename))
-                return ret;
-
             dCtrlr.MW.WriteToStatusBar("Reading " + "Update.log", false);
 
             XmlReaderSettings xmlSettings = new XmlReaderSettings();

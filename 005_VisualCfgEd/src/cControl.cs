@@ -59,48 +59,19 @@ namespace VisualCfgEd
         }
 
         /// <summary>
-        /// The first panel with this name on any page, or null.
+        /// The panel with this name on the editor's pages, or null.
         /// </summary>
         public cPanel FindPnl(string name)
         {
-            foreach (cChannel chan in AllChannels())
-            {
-                foreach (cPage page in chan.Pages)
-                {
-                    foreach (cPanel panel in page.Panels)
-                    {
-                        if (panel.Name == name)
-                        {
-                            return panel;
-                        }
-                    }
-                }
-            }
-            return null;
+            return dCtrlr.Owner.Control.FindPanel("VisualCfgEd", name);
         }
 
         /// <summary>
-        /// The first group with this name in any panel, or null.
+        /// The group with this name in the editor's panels, or null.
         /// </summary>
         public cGroup FindGrp(string name)
         {
-            foreach (cChannel chan in AllChannels())
-            {
-                foreach (cPage page in chan.Pages)
-                {
-                    foreach (cPanel panel in page.Panels)
-                    {
-                        foreach (cGroup group in panel.Groups)
-                        {
-                            if (group.Name == name)
-                            {
-                                return group;
-                            }
-                        }
-                    }
-                }
-            }
-            return null;
+            return dCtrlr.Owner.Control.FindGroupBox("VisualCfgEd", name);
         }
 
         /// <summary>

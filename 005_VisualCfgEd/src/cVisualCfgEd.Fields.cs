@@ -419,13 +419,12 @@ namespace VisualCfgEd
         }
 
         /// <summary>
-        /// Width in bits of a register field that spans reg_qty 8-bit registers, from bit lsb of
-        /// the first to bit msb of the last: (reg_qty - 1) * 8 + msb - lsb + 1. For example, one
-        /// register with msb 3 and lsb 0 gives 4.
+        /// Width in bits of a register field that spans reg_qty 8-bit registers, as the SPI
+        /// program counts it.
         /// </summary>
         private int DetermineNumofBits(int reg_qty, byte msb, byte lsb)
         {
-            return (reg_qty - 1) * 8 + msb - lsb + 1;
+            return dCtrlr.Owner.Files.DetermineNumofBits(reg_qty, msb, lsb);
         }
     }
 }

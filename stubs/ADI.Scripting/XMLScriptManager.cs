@@ -14,16 +14,10 @@ namespace ADI.Scripting
 {
     public class XMLScriptManager
     {
-        private string dName;
-        private string dDescription;
-        private string dVersion;
         private ScriptConfig dConfig = new ScriptConfig();
 
         public XMLScriptManager(string name, string description, string version)
         {
-            dName = name;
-            dDescription = description;
-            dVersion = version;
         }
 
         public ScriptConfig Config
@@ -96,7 +90,6 @@ namespace ADI.Scripting
                     break;
                 case "UInt64": value = ulong.Parse(text, CultureInfo.InvariantCulture); break;
                 case "Int32": value = int.Parse(text, CultureInfo.InvariantCulture); break;
-                case "Int16": value = short.Parse(text, CultureInfo.InvariantCulture); break;
                 case "Boolean": value = bool.Parse(text); break;
                 case "String": value = text; break;
                 default: throw new ArgumentException("Unknown argument type " + type + ".");
