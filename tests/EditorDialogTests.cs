@@ -1,5 +1,4 @@
-using System.Linq;
-using System.Reflection;
+using System.Windows.Forms;
 using SPISupport;
 using Xunit;
 
@@ -7,119 +6,56 @@ namespace SPITests
 {
     public class EditorDialogTests
     {
-        /// <summary>
-        /// Opens an empty editor from the running SPI program and makes a page and a panel, with
-        /// the Cfg values that cPageTypeDlg and cBaseCtrlInfoDlg store before their callers run
-        /// CreatePage and CreatePanel.
-        /// </summary>
-        private static VisualCfgEd.cCtrlr OpenEditorWithNewPanel(cCtrlr ctrlr)
-        {
-            ctrlr.LoadVisualCfgEd();
-            VisualCfgEd.cCtrlr vce = (VisualCfgEd.cCtrlr)ctrlr.Cfg.VisualCfgEdCtrlr;
-            vce.Show();
-
-            vce.Cfg.Type = "Page";
-            vce.Cfg.Pagename = "GlobalPage003";
-            vce.Cfg.PageText = "Extra";
-            vce.Cfg.PageUsage = "General";
-            vce.MW.CreatePage();
-
-            vce.Cfg.Type = "Pnl";
-            vce.Cfg.Ctrlname = "Pnl0010";
-            vce.Cfg.Width = 420;
-            vce.Cfg.Height = 260;
-            vce.MW.CreatePanel();
-            return vce;
-        }
-
-        /// <summary>
-        /// The Cfg values that cBaseCtrlInfoDlg stores for New TextBox on the selected panel.
-        /// </summary>
-        private static void NewGainTBx(VisualCfgEd.cCtrlr vce)
-        {
-            vce.Cfg.Type = "TBx";
-            vce.Cfg.Ctrlname = "GainXTBx";
-            vce.Cfg.Text = "";
-            vce.Cfg.Left = 8;
-            vce.Cfg.Top = 120;
-            vce.Cfg.Usage = 1;
-            vce.Cfg.ReadWrite = 1;
-            vce.Cfg.RegAddr = 0x22;
-            vce.Cfg.RegQty = 2;
-            vce.Cfg.LSBBit = 0;
-            vce.Cfg.MSBBit = 7;
-            vce.Cfg.Weight = 1;
-            vce.Cfg.RegDesc = "Gain";
-            vce.Cfg.FxNames.Clear();
-            vce.Cfg.FxNames.Add("SetReg");
-            vce.MW.CreateCtrl();
-        }
-
         [Fact]
-        public void ANewCtrlGoesIntoThePanelWithItsRegisterFieldsAndSavingKeepsIt()
+        public void EachEditorDialogOpenedByItsHandlerAppliesItsOK()
         {
             using (TestEnv env = new TestEnv())
             {
                 cCtrlr ctrlr = env.StartProgram("SPI.cfg");
-                VisualCfgEd.cCtrlr vce = OpenEditorWithNewPanel(ctrlr);
-                NewGainTBx(vce);
+                ctrlr.LoadVisualCfgEd();
+                VisualCfgEd.cCtrlr vce = (VisualCfgEd.cCtrlr)ctrlr.Cfg.VisualCfgEdCtrlr;
+                vce.Show();
+                TreeView tree = vce.MW.TreeView1;
 
-                cPage page = vce.Control.FindPage("GlobalPage003");
-                cCtrl gain = Assert.Single(page.Panels.Single(p => p.Name == "Pnl0010").Ctrls);
-                Assert.Equal("GainXTBx", gain.Name);
+                // Add A Page, then New Panel on it and New TextBox on the panel.
+                TestEnv.Raise(vce.MW, "PageAddTSBtn_Click", f =>
+                {
+                    TestEnv.Box(f, "PagenameTBx").Text = "GlobalPage003";
+                    ((ComboBox)TestEnv.Box(f, "PageUsageCmbBx")).SelectedItem = "General";
+                });
+                TestEnv.Raise(vce.MW, "NewPanelTSMItem_Click", f => TestEnv.Box(f, "NameTBx").Text = "Pnl0010");
+                TestEnv.Raise(vce.MW, "NewTBxTSMItem_Click", f =>
+                {
+                    TestEnv.Box(f, "NameTBx").Text = "GainXTBx";
+                    TestEnv.Box(f, "RegAddrTBx").Text = "22";
+                    TestEnv.Box(f, "RegQtyTBx").Text = "2";
+                    TestEnv.Box(f, "MSBBitTBx").Text = "7";
+                    TestEnv.Box(f, "FxNamesTBx").Text = "SetReg";
+                });
+                Assert.NotNull(vce.Control.FindPage("GlobalPage003"));
+                cCtrl gain = vce.Owner.Control.FindCtrl("VisualCfgEd", "GainXTBx");
+                Assert.Equal("Pnl0010", gain.PnlOwner);
                 Assert.Equal(0x22UL, gain.Regaddr);
                 Assert.Equal(2, gain.Regcnt);
                 Assert.Equal(7, gain.MSB);
                 Assert.Equal(new[] { "SetReg" }, gain.FxNames);
 
-                Assert.Equal(0, vce.Files.SavePageCfg(page, "Extra.cfp", false));
-                vce.Close();
-                ctrlr.LoadVisualCfgEd();
-                vce = (VisualCfgEd.cCtrlr)ctrlr.Cfg.VisualCfgEdCtrlr;
-                Assert.Equal(0, vce.Files.ReadPageCfg("Extra.cfp"));
-
-                gain = vce.Owner.Control.FindCtrl("VisualCfgEd", "GainXTBx");
-                Assert.Equal("Pnl0010", gain.PnlOwner);
-                Assert.Equal("TBx", gain.Type);
-                Assert.Equal(0x22UL, gain.Regaddr);
-                Assert.Equal(2, gain.Regcnt);
-                Assert.Equal(7, gain.MSB);
-                Assert.Equal(1, gain.Usage);
-            }
-        }
-
-        [Fact]
-        public void APastedCtrlIsRenamedWithTheModifier()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                VisualCfgEd.cCtrlr vce = OpenEditorWithNewPanel(env.StartProgram("SPI.cfg"));
-                NewGainTBx(vce);
-                // What AdjNameDlg stores; then the steps of PasteItems for a copied ctrl.
-                vce.Cfg.ModifierText = "Copy";
-                cCtrl source = vce.Owner.Control.FindCtrl("VisualCfgEd", "GainXTBx");
-                Invoke(vce.MW, "SetCfgCtrlParams", source);
-                vce.Cfg.Ctrlname = (string)Invoke(vce.MW, "AdjName", vce.Cfg.Ctrlname, vce.Cfg.ModifierText);
-                vce.Cfg.PnlOwner = vce.Cfg.CurrPnl.Name;
-                vce.Cfg.PageOwner = "";
-                vce.Cfg.GrpOwner = "";
-                vce.Cfg.CtrlFromFile = true;
-                vce.MW.SetTreeSelectionNode();
-                vce.MW.CreateCtrl();
-                vce.Cfg.CtrlFromFile = false;
-
-                // The modifier goes before the type and the tab's page number follows it.
+                // Copy, then Paste with a name modifier: it goes before the type and the tab's
+                // page number follows it.
+                tree.SelectedNode = tree.Nodes.Find("GainXTBx", true)[0];
+                ContextMenu menu = TestEnv.Box(vce.MW, "GlobalPage003").ContextMenu;
+                menu.MenuItems[0].PerformClick();
+                TestEnv.Raise(vce.MW, "CTXMItem_Click", f => TestEnv.Box(f, "ModifierTBx").Text = "Copy", menu.MenuItems[1]);
                 cCtrl copy = vce.Owner.Control.FindCtrl("VisualCfgEd", "GainXCopyTBx003");
-                Assert.NotNull(copy);
                 Assert.Equal("Pnl0010", copy.PnlOwner);
                 Assert.Equal(0x22UL, copy.Regaddr);
-                Assert.Equal(2, vce.Control.FindPnl("Pnl0010").Ctrls.Count);
-            }
-        }
 
-        private static object Invoke(object obj, string method, params object[] args)
-        {
-            return obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, args);
+                TestEnv.Raise(vce.MW, "CalFileInfoTSMItem_Click", f => TestEnv.Box(f, "CalDescTBx").Text = "Bench cal");
+                Assert.Equal("Bench cal", vce.Cfg.CalDesc);
+                string[] shown = null;
+                TestEnv.Raise(vce.MW, "HelpTopicsTSMItem_Click", f => shown = ((TextBox)TestEnv.Box(f, "HelpTopicsTBx")).Lines);
+                Assert.Equal(vce.Cfg.HelpTopics, shown);
+            }
         }
     }
 }

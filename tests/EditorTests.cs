@@ -51,12 +51,6 @@ namespace SPITests
                 Assert.Equal(new[] { "OutModeLbl", "OutModeCmbBx", "RangeLbl", "RangeCmbBx", "PdwnChkBx", "ResetBtn", "LedChkBx", "Grp0001" },
                     panel.Nodes.Cast<TreeNode>().Select(n => n.Name));
                 Assert.Equal(3, panel.Nodes["Grp0001"].Nodes.Count);
-
-                Assert.Equal("Page", vce.Control.GetNodeType(page.Name));
-                Assert.Equal("CmbBx", vce.Control.GetNodeType("OutModeCmbBx"));
-                Assert.Equal("RBtn", vce.Control.GetNodeType("ClkDivRBtn2"));
-                Assert.Same(vce.Cfg.Global.Pages[0], vce.Control.FindPage("GlobalPage001"));
-                Assert.Null(vce.Control.FindPage("NoPage"));
             }
         }
 

@@ -44,6 +44,23 @@ namespace SPITests
         }
 
         [Fact]
+        public void TheBoardsUSBIOLineFollowsTheUSBIOCheckBox()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                CheckBox led = (CheckBox)env.Ctrl(ctrlr, "LedChkBx");
+                led.Checked = true;
+                ctrlr.Control.Any_Click(led, EventArgs.Empty);
+                Assert.Equal(1, HadBoardApi.HadBoard.Board.UsbIO[0]);
+
+                led.Checked = false;
+                ctrlr.Control.Any_Click(led, EventArgs.Empty);
+                Assert.Equal(0, HadBoardApi.HadBoard.Board.UsbIO[0]);
+            }
+        }
+
+        [Fact]
         public void FindDevicesKeepsTheSelectedBoardWhileItIsThere()
         {
             Environment.SetEnvironmentVariable("HADBOARD_COUNT", "2");

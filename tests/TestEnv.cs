@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using SPISupport;
 using Xunit;
@@ -100,6 +102,48 @@ namespace SPITests
         public Control Ctrl(cCtrlr ctrlr, string name)
         {
             return ctrlr.Control.FindCtrl("SPISupport", name).Thectrl;
+        }
+
+        /// <summary>
+        /// A box of a window, found by its name.
+        /// </summary>
+        public static Control Box(Control window, string name)
+        {
+            return window.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Raises a window's handler as its menu item or button does. Each modal window that it
+        /// opens is given to fill and then its OK is pressed; one without OK (a message box), or
+        /// one whose OK was refused, is closed.
+        /// </summary>
+        public static void Raise(object window, string handler, Action<Form> fill = null, object sender = null)
+        {
+            List<Form> answered = new List<Form>();
+            Timer closer = new Timer();
+            closer.Interval = 50;
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToArray())
+                {
+                    Control[] ok = f.Controls.Find("OKBtn", true);
+                    if (ok.Length == 0 || answered.Contains(f))
+                    {
+                        f.Close();
+                        continue;
+                    }
+                    answered.Add(f);
+                    // Posted, so that a message box that OK opens meets this timer again.
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        fill?.Invoke(f);
+                        ((Button)ok[0]).PerformClick();
+                    }));
+                }
+            };
+            closer.Start();
+            window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new[] { sender ?? window, EventArgs.Empty });
+            closer.Stop();
         }
 
         private static void CopyDir(string src, string dest)

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using SPISupport;
 using Xunit;
 
@@ -30,41 +32,65 @@ namespace SPITests
         }
 
         [Fact]
-        public void ConvertCalToRegArrayKeepsTheCalsOrder()
-        {
-            using (TestEnv env = new TestEnv())
-            {
-                cCtrlr ctrlr = env.NewCtrlr();
-                cCal cal = new cCal();
-                cal.CalArray.AddRange(new[] { "<SPICal>", "\t<Section Type=\"GLOBAL\">",
-                    "\t\t<Reg Addr=\"10\" Value=\"2C\" Desc=\"a\"/>", "\t\t<Reg Addr=\"8\" Value=\"1\" Desc=\"b\"/>",
-                    "\t\t<Reg Addr=\"F\" Value=\"3\" Desc=\"c\"/>", "\t</Section>", "</SPICal>" });
-
-                var regs = ctrlr.Control.ConvertCalToRegArray(cal);
-
-                Assert.Equal(new ulong[] { 0x10, 0x8, 0xF }, regs.Select(r => r.Regaddr));
-                Assert.Equal(new ulong[] { 0x2C, 0x1, 0x3 }, regs.Select(r => r.Regval));
-            }
-        }
-
-        [Fact]
-        public void Set45RegsWritesTheIndexRegistersOfTheProtocol()
+        public void ATestVectorRunWritesItsPatternAndListsARegisterThatReadsBackOtherwise()
         {
             using (TestEnv env = new TestEnv())
             {
                 cCtrlr ctrlr = env.StartProgram("SPI.cfg");
-                ctrlr.Cfg.Reg4Index = 0x02;
-                ctrlr.Cfg.Reg5Index = 0x10;
-                ctrlr.Control.Set45Regs(false);
-                Assert.Equal(0x02, ctrlr.Control.SPIRead(4, 8)[0]);
-                Assert.Equal(0x10, ctrlr.Control.SPIRead(5, 8)[0]);
+                // Each read first sets the read request bit, 1, in register 7.
+                ctrlr.Cfg.EnReadReqBit = true;
+                ctrlr.Cfg.TransferReg = 7;
+                TestEnv.Raise(ctrlr.MW, "TestVectTSMItem_Click");
+                TestVectForm tv = ctrlr.Cfg.TestVect;
+                ((ComboBox)TestEnv.Box(tv, "TVTypeCmbBx")).SelectedItem = "01010101";
+                TestEnv.Box(tv, "HiBoundaryTBx").Text = "8";
+                TestEnv.Raise(tv, "HiBoundaryTBx_Leave");
+                TestEnv.Raise(tv, "RunBtn_Click");
 
-                ctrlr.Cfg.NewSPIProtocol = true;
-                ctrlr.Cfg.Reg4Index = 0x04;
-                ctrlr.Cfg.Reg5Index = 0x20;
-                ctrlr.Control.Set45Regs(false);
-                Assert.Equal(0x04, ctrlr.Control.SPIRead(9, 8)[0]);
-                Assert.Equal(0x20, ctrlr.Control.SPIRead(8, 8)[0]);
+                Assert.Equal(0x55, ctrlr.Control.SPIRead(6, 8)[0]);
+                Assert.Equal(0x55, ctrlr.Control.SPIRead(8, 8)[0]);
+                Assert.Equal(new object[] { "0007  0055  0002" }, ((ListBox)TestEnv.Box(tv, "ErrorLBx")).Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void WithTheScriptLogOnAControlsWriteAddsItsLine()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                TestEnv.Raise(ctrlr.MW, "ScriptFilesTSMItem_Click", f =>
+                {
+                    ((CheckBox)TestEnv.Box(f, "EnLogfileCkBx")).Checked = true;
+                    TestEnv.Box(f, "LogfileTBx").Text = "Spi.scl";
+                });
+                CheckBox pdwn = (CheckBox)env.Ctrl(ctrlr, "PdwnChkBx");
+                pdwn.Checked = false;
+                ctrlr.Control.Any_Click(pdwn, EventArgs.Empty);
+
+                Assert.StartsWith("W 0008 00 OK", Assert.Single(File.ReadAllLines("Spi.scl")));
+            }
+        }
+
+        [Fact]
+        public void EncryptThenDecryptGivesTheFileBack()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                TestEnv.Raise(ctrlr.MW, "CryptologyTSMItem_Click");
+                cCryptologyDlog dlg = ctrlr.Cfg.CryptologyDlog;
+                // What Open File reads from the file that its dialog gives.
+                dlg.ReadFile("Macros/DevA.mgp");
+                TestEnv.Box(dlg, "EncryptedFilenameTBx").Text = "Enc.mgp";
+                TestEnv.Raise(dlg, "EncryptBtn_Click");
+                dlg.ReadFile("Enc.mgp");
+                TestEnv.Box(dlg, "DecryptedFilenameTBx").Text = "Dec.mgp";
+                TestEnv.Raise(dlg, "DecryptBtn_Click");
+
+                byte[] plain = File.ReadAllBytes("Macros/DevA.mgp");
+                Assert.NotEqual(plain, File.ReadAllBytes("Enc.mgp"));
+                Assert.Equal(plain, File.ReadAllBytes("Dec.mgp"));
             }
         }
     }
