@@ -112,8 +112,7 @@ namespace SPITests
                     cCalDiffDlg dlg = new cCalDiffDlg(ctrlr, "", 0);
                     typeof(cCalDiffDlg).GetField("dInputFilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, cal);
                     typeof(cCalDiffDlg).GetField("dCompMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, 2);
-                    MethodInfo run = typeof(cCalDiffDlg).GetMethod("RunBtn_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Answering(() => ctrlr.MW.Invoke(new Action(() => run.Invoke(dlg, new object[] { dlg, EventArgs.Empty }))));
+                    TestEnv.Raise(dlg, "RunBtn_Click");
                     dlg.Dispose();
 
                     Assert.Equal(before, string.Join("\n", ctrlr.Control.ConvertAllRegsToCal("SPISupport", true).CalArray));

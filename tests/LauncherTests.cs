@@ -1,7 +1,5 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SPIGroupLauncher;
 using Xunit;
@@ -10,23 +8,13 @@ namespace SPITests
 {
     public class LauncherTests
     {
-        private static T Field<T>(GrpLauncherForm form, string name)
-        {
-            return (T)typeof(GrpLauncherForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void Call(GrpLauncherForm form, string handler)
-        {
-            typeof(GrpLauncherForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         [Fact]
         public void StartReopensTheGroupAndSaveGrpOpenGrpRoundTrip()
         {
             using (new TestEnv())
             using (GrpLauncherForm form = new GrpLauncherForm())
             {
-                ListBox list = Field<ListBox>(form, "CfgsLBx");
+                ListBox list = (ListBox)TestEnv.Box(form, "CfgsLBx");
                 Assert.Equal(new object[] { "[1]     DevA.stp" }, list.Items.Cast<object>());
 
                 list.Items.Add("DevC.stp");
@@ -48,14 +36,14 @@ namespace SPITests
                 Directory.CreateDirectory(dir);
                 File.Copy("Cfgs/DevAR01.cal", Path.Combine(dir, "DevAR01.cal"));
                 File.WriteAllText(Path.Combine(dir, "DevAR01.cfg"), File.ReadAllText("Cfgs/DevAR01.cfg").Replace("Cfgs/DevAR01.cal", Path.Combine(dir, "DevAR01.cal")));
-                Field<TextBox>(form, "StartUpFilenameTBx").Text = "DevB";
-                Call(form, "StartUpFilenameTBx_Leave");
-                Field<ComboBox>(form, "ChipSelCmbBx").Text = "2";
-                Field<TextBox>(form, "DevCfgFilenameTBx").Text = Path.Combine(dir, "DevAR01.cfg");
+                TestEnv.Box(form, "StartUpFilenameTBx").Text = "DevB";
+                TestEnv.Raise(form, "StartUpFilenameTBx_Leave");
+                TestEnv.Box(form, "ChipSelCmbBx").Text = "2";
+                TestEnv.Box(form, "DevCfgFilenameTBx").Text = Path.Combine(dir, "DevAR01.cfg");
 
-                Call(form, "AddBtn_Click");
+                TestEnv.Raise(form, "AddBtn_Click");
 
-                Assert.Equal("[2]     DevB.stp", Field<ListBox>(form, "CfgsLBx").Items[1]);
+                Assert.Equal("[2]     DevB.stp", ((ListBox)TestEnv.Box(form, "CfgsLBx")).Items[1]);
                 string cfg = File.ReadAllText(Path.Combine(dir, "DevAG1R01.cfg"));
                 Assert.Contains("<DeviceCal Parameter=\"" + Path.Combine(dir, "DevAG1R01.cal") + "\" />", cfg);
                 Assert.Contains("<ChipSel Parameter=\"2\" />", cfg);
