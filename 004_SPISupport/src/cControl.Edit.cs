@@ -78,7 +78,7 @@ namespace SPISupport
             {
                 for (int k = 0; k < ctrl.Regcnt; k++)
                 {
-                    LoadCtrls("SPISupport", false, regs[ctrl.Regindex - k].Regaddr);
+                    LoadCtrlsOnReg(regs[ctrl.Regindex - k]);
                 }
             }
         }

@@ -315,25 +315,20 @@ namespace SPISupport
         {
             ulong regB = dCtrlr.Cfg.NewSPIProtocol ? 9UL : 4UL;
             ulong regA = dCtrlr.Cfg.NewSPIProtocol ? 8UL : 5UL;
-            SPIWriteEnc(regB, new byte[] { (byte)dCtrlr.Cfg.Reg4Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_secondary" : "device_index_B", false);
-            SPIWriteEnc(regA, new byte[] { (byte)dCtrlr.Cfg.Reg5Index }, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_primary" : "device_index_A", false);
+            byte[] dataB = new byte[] { (byte)dCtrlr.Cfg.Reg4Index };
+            byte[] dataA = new byte[] { (byte)dCtrlr.Cfg.Reg5Index };
+            SPIWriteEnc(regB, dataB, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_secondary" : "device_index_B", false);
+            SPIWriteEnc(regA, dataA, 8, dCtrlr.Cfg.NewSPIProtocol ? "device_index_primary" : "device_index_A", false);
             if (update)
             {
-                foreach (ulong addr in new[] { regB, regA })
-                {
-                    cRegister reg = FindReg(addr);
-                    if (reg != null)
-                    {
-                        reg.Regval = addr == regB ? dCtrlr.Cfg.Reg4Index : dCtrlr.Cfg.Reg5Index;
-                        LoadCtrls("SPISupport", false, addr);
-                    }
-                }
+                ShowWrittenReg(regB, dataB, 8);
+                ShowWrittenReg(regA, dataA, 8);
             }
         }
 
         /// <summary>
-        /// A register written to the device: its image takes the data and the controls on it, also
-        /// those that span it from a register above, show it, on the window's thread.
+        /// A register written to the device: its image takes the data and the controls on it show
+        /// it, on the window's thread.
         /// </summary>
         private void ShowWrittenReg(ulong addr, byte[] data, int len)
         {
@@ -341,13 +336,22 @@ namespace SPISupport
             if (reg != null)
             {
                 reg.Regval = new BitVector(len, data).Value;
-                foreach (cCtrl ctrl in AllCtrls("SPISupport"))
+                LoadCtrlsOnReg(reg);
+            }
+        }
+
+        /// <summary>
+        /// The controls on a register of the image, also those that span it from a register above,
+        /// show it.
+        /// </summary>
+        private void LoadCtrlsOnReg(cRegister reg)
+        {
+            foreach (cCtrl ctrl in AllCtrls("SPISupport"))
+            {
+                int index = ctrl.ChOwner.Regs.IndexOf(reg);
+                if (index != -1 && index <= ctrl.Regindex && index > ctrl.Regindex - ctrl.Regcnt)
                 {
-                    int index = ctrl.ChOwner.Regs.IndexOf(reg);
-                    if (index != -1 && index <= ctrl.Regindex && index > ctrl.Regindex - ctrl.Regcnt)
-                    {
-                        LoadCtrls("SPISupport", false, ctrl.Regaddr);
-                    }
+                    LoadCtrls("SPISupport", false, ctrl.Regaddr);
                 }
             }
         }
