@@ -13,7 +13,7 @@ namespace SPISupport
         /// <summary>
         /// Every channel of the caller's trees, the cluster channels included.
         /// </summary>
-        private List<cChannel> AllChannels(string caller)
+        public List<cChannel> AllChannels(string caller)
         {
             cChannel global = null, adcbase = null, eng = null;
             cCluster adc = null, aux = null, engadc = null, engaux = null;

@@ -27,17 +27,7 @@ namespace VisualCfgEd
         /// </summary>
         private List<cChannel> AllChannels()
         {
-            List<cChannel> chans = new List<cChannel>();
-
-            chans.Add(dCtrlr.Cfg.Global);
-            chans.Add(dCtrlr.Cfg.ADCBase);
-            chans.AddRange(dCtrlr.Cfg.ADC.Channels);
-            chans.AddRange(dCtrlr.Cfg.AUX.Channels);
-            chans.Add(dCtrlr.Cfg.Eng);
-            chans.AddRange(dCtrlr.Cfg.EngADC.Channels);
-            chans.AddRange(dCtrlr.Cfg.EngAUX.Channels);
-
-            return chans;
+            return dCtrlr.Owner.Control.AllChannels("VisualCfgEd");
         }
 
         /// <summary>
