@@ -332,7 +332,7 @@ namespace DortaTor
 
         public override bool Equals(object obj)
         {
-            return Equals((BitVector64)obj);
+            return obj is BitVector64 && Equals((BitVector64)obj);
         }
 
         public override int GetHashCode()
