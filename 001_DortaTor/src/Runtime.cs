@@ -163,7 +163,7 @@ namespace DortaTor
             {
                 // The "SP" value is read as an integer and is only consulted when servicePack is
                 // above 0.
-                int sp = (int)key.GetValue(_KEY_SP);
+                int sp = (int)key.GetValue(_KEY_SP, 0);
                 return sp >= servicePack;
             }
 
