@@ -207,6 +207,7 @@ namespace SPISupport
             newpage.PageNumber = this.PageNumber;
             newpage.Completed = this.Completed;
             newpage.OldName = this.OldName;
+            newpage.UseExistingChan = this.UseExistingChan;
 
             return newpage;
         }
