@@ -167,11 +167,11 @@ namespace SPISupport
     {
       cMacro macro = new cMacro();
 
-      // The components themselves are not cloned; both macros share the same cMacroComponent
-      // objects, so changing a Value through one shows in the other.
+      // The components are cloned as well, so changing a Value through one macro does not show
+      // in the other.
       for (int i = 0; i < this.MacroComponents.Count; i++)
       {
-        macro.MacroComponents.Add(this.MacroComponents[i]);
+        macro.MacroComponents.Add((cMacroComponent)this.MacroComponents[i].Clone());
       }
 
       macro.Name = this.Name;
@@ -237,11 +237,11 @@ namespace SPISupport
     {
       cMacroGroup macro_group = new cMacroGroup();
 
-      // The macros are shared, not cloned; changes to a macro reach both groups, while adding or
-      // removing macros affects only one list.
+      // The macros are cloned, not shared; changes to a macro, and adding or removing macros,
+      // affect only one group.
       for (int i = 0; i < this.Macros.Count; i++)
       {
-        macro_group.Macros.Add(this.Macros[i]);
+        macro_group.Macros.Add((cMacro)this.Macros[i].Clone());
       }
 
       macro_group.Filename = this.Filename;
@@ -286,7 +286,7 @@ namespace SPISupport
     /// </summary>
     public void Clear()
     {
-      // Each macro's components are cleared first, so a clone that shares these macros also loses
+      // Each macro's components are cleared first; a cloned group holds its own macros and keeps
       // their components.
       foreach (cMacro m in dMacros)
       {
