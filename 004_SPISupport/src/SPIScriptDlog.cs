@@ -223,10 +223,10 @@ namespace SPISupport
 		{
 			// Clears the log path stored in the config, not the text box, so a path typed or
 			// picked but not yet confirmed with OK is not the file emptied. A null or empty stored
-			// path makes the FileInfo constructor throw before the existence check.
-			FileInfo NewLogfile = new FileInfo(dCtrlr.Cfg.ScriptLogFilename);
+			// path is treated like a missing file.
+			FileInfo NewLogfile = String.IsNullOrEmpty(dCtrlr.Cfg.ScriptLogFilename) ? null : new FileInfo(dCtrlr.Cfg.ScriptLogFilename);
 			// open file to clear contents
-			if(NewLogfile.Exists)
+			if(NewLogfile != null && NewLogfile.Exists)
 		 	{
 				// Truncate needs an existing file, hence the Exists check. FileShare.ReadWrite
 				// lets the open succeed while another handle shares the log for reading and
