@@ -353,9 +353,10 @@ namespace SPISupport
         /// <param name="sender">Low boundary textbox holding a hex value.</param>
         private void LoBoundaryTBx_Leave(object sender, System.EventArgs e)
         {
-            // Parse throws FormatException or OverflowException for text that isn't a hex number
-            // fitting 64 bits. Nothing here catches it.
-            ulong temp = ulong.Parse(LoBoundaryTBx.Text, NumberStyles.HexNumber);
+            // Text that isn't a hex number fitting 64 bits is treated as 0, so it is rejected below.
+            ulong temp;
+            if (!ulong.TryParse(LoBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp))
+                temp = 0;
 
             // A low bound is accepted only from 6 up to the current high bound. Both start at 6,
             // so the high bound has to be raised before the low one can move up.
@@ -376,7 +377,9 @@ namespace SPISupport
         /// <param name="sender">High boundary textbox holding a hex value.</param>
         private void HiBoundaryTBx_Leave(object sender, System.EventArgs e)
         {
-            ulong temp = ulong.Parse(HiBoundaryTBx.Text, NumberStyles.HexNumber);
+            ulong temp;
+            if (!ulong.TryParse(HiBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp))
+                temp = 0;
 
             // A high bound is accepted only if it is not below the low bound.
             if (temp >= loboundary)
@@ -690,6 +693,11 @@ namespace SPISupport
         /// </summary>
         private void Run()
         {
+            if (TVTypeCmbBx.SelectedIndex < 0)
+            {
+                MessageBox.Show("Select a test vector type from the list.");
+                return;
+            }
             // Errors from the previous run are cleared before the new run.
             ErrorLBx.Items.Clear();
             RunStatusLbl.Text = "Running";
