@@ -439,6 +439,10 @@ namespace SPISupport
                         {
                         }
                     }
+                    else
+                    {
+                        writeback = SPIRead(dCtrlr.Cfg.TransferReg, 8);
+                    }
 
 
                     // A transfer bit still set after the write counts as a failed transfer; it
@@ -689,13 +693,14 @@ namespace SPISupport
 
                     }
                 }
-                if (invalidaddrs.Count > 0)
-                {
-                    invalidregaddr = true;
-                    RegMacroTestResultDlg regdlg = new RegMacroTestResultDlg(invalidaddrs);
-                    regdlg.ShowDialog();
-                }
 
+            }
+
+            if (invalidaddrs.Count > 0)
+            {
+                invalidregaddr = true;
+                RegMacroTestResultDlg regdlg = new RegMacroTestResultDlg(invalidaddrs);
+                regdlg.ShowDialog();
             }
 
             return invalidregaddr;
