@@ -146,6 +146,9 @@ namespace SPISupport {
       NextTime = System.DateTime.Now.Ticks; //for PCs
 
       timeDelay = NextTime - TempTime; //for PCs
+      if (timeDelay < 1) {
+        timeDelay = 1;
+      }
 
       // Scales the loop count so that one Delay unit takes about one clock tick (100 ns). For
       // example, if 10,000,000 empty iterations took 50,000 ticks, dDelayElement becomes 200
