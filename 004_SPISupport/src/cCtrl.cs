@@ -27,8 +27,8 @@ namespace SPISupport
         UInt64 dRegaddr; //Store register address value
         int dRegcnt; //Store control register location upgrade
         /// <summary>
-        /// Defaults to 8 and is never set by the constructor or copied by Clone, so a clone always
-        /// starts back at 8.
+        /// Defaults to 8 and is never set by the constructor. Clone copies it, so a clone keeps the
+        /// source's length.
         /// </summary>
         int dRegLen = 8;  //Store the length of one operation register
         string dRegDesc; // Store control extend register upgrade Description
@@ -47,8 +47,7 @@ namespace SPISupport
         //Control have independent both-way byteorder
         bool dStdByteOrder = true; //Default: standard wrtie and standard read : true
         /// <summary>
-        /// Not copied by Clone, so a clone always starts with standard write order even when the
-        /// source was reversed.
+        /// Copied by Clone, so a clone keeps the source's write order, standard or reversed.
         /// </summary>
         bool dStdWriteOrder = true;//standard write or reverse : true / false 
         int dReadWrite; //variable to hold if the control is in read, write or both
@@ -1090,7 +1089,10 @@ namespace SPISupport
 
             ctrl.HasSharedReg = this.HasSharedReg;
 
+            ctrl.RegLen = this.RegLen;
+
             ctrl.StdByteOrder = this.StdByteOrder;
+            ctrl.StdWriteOrder = this.StdWriteOrder;
 
             ctrl.EnSubCtrls = this.EnSubCtrls;
 
