@@ -377,15 +377,15 @@ namespace SPISupport
 
             // Macro Group-level items
             sw.WriteLine("\t<Section Type=\"GRPLEVEL\">");
-            sw.WriteLine("\t\t<CurrentMacro Parameter=\"" + dCtrlr.Cfg.MacroGroup.SelectedMacro + comp_cmmnd);
+            sw.WriteLine("\t\t<CurrentMacro Parameter=\"" + System.Security.SecurityElement.Escape(dCtrlr.Cfg.MacroGroup.SelectedMacro) + comp_cmmnd);
             sw.WriteLine("\t</Section>");
 
             // One section per macro -- this ties all the macros together into a single file under a macro group file
             foreach (cMacro m in dCtrlr.Cfg.MacroGroup.Macros)
             {
                 sw.WriteLine("\t<Section Type=\"MACRO\">");
-                sw.WriteLine("\t\t<Name Parameter=\"" + m.Name + comp_cmmnd);
-                sw.WriteLine("\t\t<PageName Parameter=\"" + m.PageName + comp_cmmnd);
+                sw.WriteLine("\t\t<Name Parameter=\"" + System.Security.SecurityElement.Escape(m.Name) + comp_cmmnd);
+                sw.WriteLine("\t\t<PageName Parameter=\"" + System.Security.SecurityElement.Escape(m.PageName) + comp_cmmnd);
                 sw.WriteLine("\t\t<Enable Parameter=\"" + m.Enable.ToString() + comp_cmmnd);
                 sw.WriteLine("\t\t<RunOnNewDUT Parameter=\"" + m.RunOnNewDUT.ToString() + comp_cmmnd);
                 sw.WriteLine("\t\t<UpdateCtrlrAfterExec Parameter=\"" + m.UpdateCtrlrAfterExec.ToString() + comp_cmmnd);
@@ -414,9 +414,9 @@ namespace SPISupport
 
         /// <summary>
         /// Writes both memory maps to filename: the profile section first, then the coefficient
-        /// section. Returns 0. Block values are written in base 16 as held, with no byte reversal.
-        /// A map loaded with CoefficientMemoryMapByteReverse set is therefore saved in the reversed
-        /// byte order.
+        /// section. Returns 0. Block values are written in base 16. When
+        /// CoefficientMemoryMapByteReverse is set, coefficient values are byte reversed on write,
+        /// matching the reversal applied by ReadMemoryMap.
         /// </summary>
         public int SaveMemoryMap(string filename, cMemoryMap profile_memory_map, cMemoryMap coefficients_memory_map)
         {
@@ -448,7 +448,10 @@ namespace SPISupport
             sw.WriteLine("\t<Section Type=\"COEFFICIENT MEMORY BLOCKS\">");
             foreach (cMemoryMapBlock m2 in coefficients_memory_map.MemoryMapBlocks)
             {
-                sw.WriteLine("\t\t<MemoryBlock Addr=\"" + m2.BlockAddr.ToString("X") + "\" Value=\"" + m2.BlockValue.ToString(16) + comp_cmmnd);
+                string hexval = m2.BlockValue.ToString(16);
+                if (dCtrlr.Cfg.CoefficientMemoryMapByteReverse)
+                    hexval = ReverseHexBytes(hexval);
+                sw.WriteLine("\t\t<MemoryBlock Addr=\"" + m2.BlockAddr.ToString("X") + "\" Value=\"" + hexval + comp_cmmnd);
             }
             sw.WriteLine("\t</Section>");
 
@@ -456,6 +459,16 @@ namespace SPISupport
             sw.WriteLine("</SPIMemoryMap>");
             sw.Close();
             return ret;
+        }
+
+        private static string ReverseHexBytes(string hex)
+        {
+            if (hex.Length % 2 != 0)
+                hex = "0" + hex;
+            string str = "";
+            for (int j = hex.Length - 2; j >= 0; j -= 2)
+                str = str + hex.Substring(j, 2);
+            return str;
         }
 
         /// <summary>
