@@ -384,6 +384,11 @@ namespace SPISupport
                     MessageBox.Show(e.Message, "Files.CopyUpdate() CopyTo() Error");
                     return -2;
                 }
+                catch (SystemException e)
+                {
+                    MessageBox.Show(e.Message, "Files.CopyUpdate() CopyTo() Error");
+                    return -2;
+                }
             }
             else
             {
