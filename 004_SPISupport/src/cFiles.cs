@@ -453,6 +453,11 @@ namespace SPISupport
                 }
             }
 
+            if (!write_device_data)
+            {
+                DestFile.WriteLine("</SPICfg>");
+            }
+
             DestFile.Close();
         }
 
