@@ -323,7 +323,7 @@ namespace VisualCfgEd
 
         public  void  OwnerHasChanged(object  owner,  VisualCfgEdInfo visualcfged_info)
         {
-           if (dCtrlr.Cfg.KeyValEd != null)
+           if (dCtrlr.Cfg.KeyValEd != null && dCurrCtrl != null)
               UpdatePages();
         }
 
