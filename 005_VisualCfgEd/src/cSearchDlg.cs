@@ -103,8 +103,8 @@ public partial class cSearchDlg : Form {
 	// SelectedItem matches by name, so with duplicate names the first row is chosen.
 	CtrlsLBx.SelectedItem = foundit.Name;
 
-	// The first match is the current row, so nothing lies before it.
-	if(CtrlsLBx.SelectedIndex == start) { 
+	// The first match is at or after the current row, so nothing lies before it.
+	if(CtrlsLBx.SelectedIndex >= start) { 
 	    MessageBox.Show(SearchNameTBx.Text + " not found in search",
 	     "Search Warning");
 	    return;
@@ -118,7 +118,7 @@ public partial class cSearchDlg : Form {
 	    }
 
 	if(foundit != null) prevfoundit = foundit;
-	// Walks the matches forward from index 0 until one lands on start, keeping the one before it.
+	// Walks the matches forward from index 0 until one lands on or passes start, keeping the one before it.
 	// With matches at 2, 5 and 8 and start 8, the hits are 2, 5, then 8, so prevfoundit ends as 5.
 	while(foundit != null) {
 	    prevfoundit = foundit;
@@ -127,7 +127,7 @@ public partial class cSearchDlg : Form {
 		CtrlsLBx.SelectedItem = foundit.Name;
 		dCtrlr.Cfg.CurrSearchIndex = CtrlsLBx.SelectedIndex;
 
-		if(dCtrlr.Cfg.CurrSearchIndex == start) break;
+		if(dCtrlr.Cfg.CurrSearchIndex >= start) break;
 
 		if(dCtrlr.Cfg.CurrSearchIndex + 1 < CtrlsLBx.Items.Count) {
 		    dCtrlr.Cfg.CurrSearchIndex++;
