@@ -506,6 +506,11 @@ namespace VisualCfgEd
                                     vec = new VisualCfgEdInfo();
                                     if (OnAnyChange != null)
                                         OnAnyChange(this, vec);
+
+                                    if (dCtrlr.Files.ReadPageCal(dCtrlr.Cfg.CalFilename) != 0)
+                                    {
+                                        MessageBox.Show("Error In Reading Page Cal File", "File Error");
+                                    }
                                 }
                                 
                             }
