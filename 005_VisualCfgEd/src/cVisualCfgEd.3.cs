@@ -184,12 +184,14 @@ namespace VisualCfgEd {
 
     private void MarkAsCompletedTSMItem_Click(object sender, EventArgs e) {
       string nt = dCtrlr.Control.GetNodeType(treeView1.SelectedNode.Text);
-      // Only the current panel, group or control is marked, with no children; any other node type,
-      // including a page, is taken as a control.
+      // Only the current page, panel, group or control is marked, with no children; any other
+      // node type is taken as a control.
       if (nt == "Pnl") {
         dCtrlr.Cfg.CurrPnl.Completed = true;
       } else if (nt == "Grp") {
         dCtrlr.Cfg.CurrGrp.Completed = true;
+      } else if (nt == "Page") {
+        dCtrlr.Control.FindPage(treeView1.SelectedNode.Text).Completed = true;
       } else {
         dCtrlr.Cfg.CurrCtrl.Completed = true;
       }
@@ -202,6 +204,8 @@ namespace VisualCfgEd {
         dCtrlr.Cfg.CurrPnl.Completed = false;
       } else if (nt == "Grp") {
         dCtrlr.Cfg.CurrGrp.Completed = false;
+      } else if (nt == "Page") {
+        dCtrlr.Control.FindPage(treeView1.SelectedNode.Text).Completed = false;
       } else {
         dCtrlr.Cfg.CurrCtrl.Completed = false;
       }
@@ -384,11 +388,11 @@ namespace VisualCfgEd {
             if (DestPg.PageUsage != SourcePg.PageUsage || DestPg.GlobalUsage != SourcePg.GlobalUsage || DestPg.LocalUsageTypeIsADC != SourcePg.LocalUsageTypeIsADC) {
               return;
             }
-            // Swap which TabPage each page object owns and rename both tabs to match, so later
+            // Each page object keeps its own TabPage and both tabs keep matching names, so later
             // lookups by tab name (FindPage) still resolve to the right page object after the
             // move.
-            SourcePg.Thepage = page;
-            DestPg.Thepage = src;
+            SourcePg.Thepage = src;
+            DestPg.Thepage = page;
             SourcePg.Thepage.Name = SourcePg.Name;
             DestPg.Thepage.Name = DestPg.Name;
             // Swaps positions with Tab that
@@ -471,6 +475,7 @@ namespace VisualCfgEd {
     }
 
     private void PageOnKeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
+      dCtrlr.Cfg.KeyDown = false;
       dCtrlr.Cfg.KeyCode = (int)e.KeyCode;
       MessageBox.Show(string.Format("Key Released: {0} Modifiers: {1}", e.KeyCode.ToString(), e.Modifiers.ToString()), "Key Release");
     }
