@@ -547,9 +547,11 @@ namespace VisualCfgEd
 
         private void GridSpacingTSTBx_Leave(object sender, EventArgs e)     //use this when focus leaves
         {
-            // Text that is not a number throws here; 0 is accepted but makes snapping divide by
-            // zero.
-            dGridSpacing = Convert.ToInt32(GridSpacingTSTBx.Text);
+            // Text that is not a number, or 0, leaves the spacing as it was, since snapping
+            // divides by it.
+            int spacing;
+            if (int.TryParse(GridSpacingTSTBx.Text, out spacing) && spacing != 0)
+                dGridSpacing = spacing;
         }
 
         private void SearchTSBtn_Click(object sender, EventArgs e)                  // search box to search property grid
@@ -605,6 +607,8 @@ namespace VisualCfgEd
 
                 // Makes the tree selection match the open tab, since the tree node is what gets
                 // removed below.
+                if (tabControl1.SelectedIndex < 0)
+                    return;
                 x = tabControl1.TabPages[tabControl1.SelectedIndex].Name;
                 for (int i = 0; i < treeView1.Nodes.Count; i++)         //make sure the correct item is selected in the tree
                 {
