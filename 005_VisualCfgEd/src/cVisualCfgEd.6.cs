@@ -87,6 +87,8 @@ namespace VisualCfgEd
                                 // control, so the renames and owner changes must come after it,
                                 // not before.
                                 SetCfgCtrlParams(ctrl);
+                                if (ctrl == null)
+                                    continue;
 
                                 dCtrlr.Cfg.Ctrlname = AdjName(dCtrlr.Cfg.Ctrlname, dCtrlr.Cfg.ModifierText);
                                 dCtrlr.Cfg.GrpOwner = AdjName(dCopyList[indx].Controls[i].Name, dCtrlr.Cfg.ModifierText);
@@ -106,6 +108,8 @@ namespace VisualCfgEd
                                 dCopyList[indx].Controls[i].Name);
 
                             SetCfgCtrlParams(ctrl);
+                            if (ctrl == null)
+                                continue;
 
                             dCtrlr.Cfg.Ctrlname = AdjName(dCtrlr.Cfg.Ctrlname, dCtrlr.Cfg.ModifierText);
                             // The source control's panel owner is renamed with the same modifier
@@ -194,6 +198,8 @@ namespace VisualCfgEd
                                 dGrpCopyList[indx].Controls[i].Name);
 
                             SetCfgCtrlParams(ctrl);
+                            if (ctrl == null)
+                                continue;
                             dCtrlr.Cfg.Ctrlname = AdjName(dCtrlr.Cfg.Ctrlname, dCtrlr.Cfg.ModifierText);
                             dCtrlr.Cfg.GrpOwner = AdjName(dGrpCopyList[indx].Name, dCtrlr.Cfg.ModifierText);
 
@@ -228,6 +234,8 @@ namespace VisualCfgEd
                         dCopyList[indx].Name);
 
                     SetCfgCtrlParams(ctrl);
+                    if (ctrl == null)
+                        continue;
                     dCtrlr.Cfg.Ctrlname = AdjName(dCtrlr.Cfg.Ctrlname, dCtrlr.Cfg.ModifierText);
 
                     dCtrlr.Cfg.PnlOwner = dCtrlr.Cfg.CurrPnl.Name;
@@ -412,7 +420,7 @@ namespace VisualCfgEd
                             this_ctrl = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd", dPanelList[indx1].Controls[indx2].Name);
                             // List, text and combo boxes keep their colour when painted through a
                             // panel or through dControlList, both on screen and in the config.
-                            if (this_ctrl.Type != "LBx" && this_ctrl.Type != "TBx" && this_ctrl.Type != "CmbBx")
+                            if (this_ctrl == null || (this_ctrl.Type != "LBx" && this_ctrl.Type != "TBx" && this_ctrl.Type != "CmbBx"))
                             {
                                 dPanelList[indx1].Controls[indx2].BackColor = dCopiedColor;
                                 // set the control's color
@@ -475,7 +483,7 @@ namespace VisualCfgEd
 				for(int indx1=0; indx1 < dControlList.Count; indx1++)
 				{
                     this_ctrl = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd", dControlList[indx1].Name);
-                    if (this_ctrl.Type != "LBx" && this_ctrl.Type != "TBx" && this_ctrl.Type != "CmbBx")
+                    if (this_ctrl == null || (this_ctrl.Type != "LBx" && this_ctrl.Type != "TBx" && this_ctrl.Type != "CmbBx"))
                     {
                         dControlList[indx1].BackColor = dCopiedColor;
                         // set the control's color
