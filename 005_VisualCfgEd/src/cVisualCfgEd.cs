@@ -307,7 +307,7 @@ namespace VisualCfgEd
                 {
                     tmp_left = dCtrlr.Cfg.Left;
                     tmp_top = dCtrlr.Cfg.Top;
-                    CenterPosition(0, ref tmp_left, ref tmp_top, tmp_width, tmp_height);
+                    CenterPosition(0, ref tmp_left, ref tmp_top, ctrl.Width, ctrl.Height);
                     ctrl.Left = tmp_left;
                     ctrl.Top = tmp_top;
                     dCtrlr.Cfg.Centered = false;
@@ -633,17 +633,20 @@ namespace VisualCfgEd
             }
 
             TreeNode tmp_node = treeView1.SelectedNode;
-            // This climbs until the parent is a "Pnl" node, so it throws on a tree that has no
-            // panel ancestor. It then compares against top-level nodes only, so a panel never
-            // matches and the result is the last root index.
-            while (!tmp_node.Parent.Text.Contains("Pnl"))
+            // This climbs to the nearest "Pnl" node and returns its index among its page's nodes,
+            // or -1 when there is no panel ancestor.
+            while (tmp_node != null && !tmp_node.Text.Contains("Pnl"))
             {
                 tmp_node = tmp_node.Parent;
             }
-            for (i = 0; i < treeView1.Nodes.Count; i++)
+            if (tmp_node == null || tmp_node.Parent == null)
+            {
+                return -1;
+            }
+            for (i = 0; i < tmp_node.Parent.Nodes.Count; i++)
             {
                 found = i;
-                if (tmp_node == treeView1.Nodes[i])
+                if (tmp_node == tmp_node.Parent.Nodes[i])
                 {
                     break;
                 }
