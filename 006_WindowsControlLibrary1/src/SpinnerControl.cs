@@ -45,7 +45,7 @@ namespace WindowsControlLibrary1
 			}
 			get
 			{
-				return dValue;
+				return dSpinControl.Value;
 			}
 		}
 
@@ -127,9 +127,9 @@ namespace WindowsControlLibrary1
 		private void RateTBx_Leave(object sender, System.EventArgs e)
 		{
 			decimal lRate;
-			// Unparseable text keeps the previous rate and leaves the text as typed. Parsing
-			// follows the current culture.
-			if (!decimal.TryParse(dRateTBx.Text, out lRate))
+			// Unparseable text or a negative rate keeps the previous rate and leaves the text as
+			// typed. Parsing follows the current culture.
+			if (!decimal.TryParse(dRateTBx.Text, out lRate) || lRate < 0)
 			{
 				return;
 			}
