@@ -31,6 +31,23 @@ namespace SPITests
             }
         }
 
+        [Fact]
+        public void AMacroNamedWithMarkupCharactersIsSavedAndReadBack()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                ctrlr.Cfg.MacroGroup.Macros[0].Name = "Gain <A & \"B\">";
+                ctrlr.Cfg.MacroGroup.SelectedMacro = ctrlr.Cfg.MacroGroup.Macros[0].Name;
+                string before = Describe(ctrlr.Cfg.MacroGroup);
+
+                ctrlr.Files.SaveMacroGrp(ctrlr.Cfg.MacroGroupFilename);
+                Assert.True(ctrlr.Files.ReadMacroGrp(ctrlr.Cfg.MacroGroupFilename));
+                Assert.Equal(before, Describe(ctrlr.Cfg.MacroGroup));
+                Assert.Equal("Gain <A & \"B\">", ctrlr.Cfg.MacroGroup.SelectedMacro);
+            }
+        }
+
         private static string Describe(cMacroGroup group)
         {
             return string.Join("; ", group.Macros.Select(m => m.Name + ":" +

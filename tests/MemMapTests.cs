@@ -26,6 +26,14 @@ namespace SPITests
                 ctrlr.Files.ReadMemoryMap("Saved_MemMap.xml");
                 Assert.Equal("100=0123456789ABCDEF", Blocks(ctrlr.Cfg.ProfileMemoryMap));
                 Assert.Equal("200=00FF", Blocks(ctrlr.Cfg.CoefficientMemoryMap));
+
+                // A byte-reversed coefficient map is saved reversed again.
+                ctrlr.Cfg.CoefficientMemoryMapByteReverse = true;
+                ctrlr.Files.ReadMemoryMap("DevA_MemMap.xml");
+                Assert.Equal("200=FF00", Blocks(ctrlr.Cfg.CoefficientMemoryMap));
+                ctrlr.Files.SaveMemoryMap("Saved_MemMap.xml", ctrlr.Cfg.ProfileMemoryMap, ctrlr.Cfg.CoefficientMemoryMap);
+                ctrlr.Files.ReadMemoryMap("Saved_MemMap.xml");
+                Assert.Equal("200=FF00", Blocks(ctrlr.Cfg.CoefficientMemoryMap));
             }
         }
 

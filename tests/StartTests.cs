@@ -55,6 +55,14 @@ namespace SPITests
 
                 ctrlr.Cfg.SPICfgFilename = "None.stp";
                 Assert.Equal(2, ctrlr.Files.ReadSPICfg());
+
+                // With no start-up file read, the one saved for a picked device cfg reads back.
+                ctrlr = env.NewCtrlr();
+                ctrlr.EWB = new SPIBase.cSPIExecBase();
+                ctrlr.Cfg.SPICfgFilename = "None.stp";
+                ctrlr.Cfg.DeviceCfgFilename = "Cfgs/DevAR01.cfg";
+                ctrlr.Files.SaveSPICfg();
+                Assert.Equal(0, ctrlr.Files.ReadSPICfg());
             }
         }
     }

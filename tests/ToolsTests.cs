@@ -45,6 +45,9 @@ namespace SPITests
                 ((ComboBox)TestEnv.Box(tv, "TVTypeCmbBx")).SelectedItem = "01010101";
                 TestEnv.Box(tv, "HiBoundaryTBx").Text = "8";
                 TestEnv.Raise(tv, "HiBoundaryTBx_Leave");
+                TestEnv.Box(tv, "LoBoundaryTBx").Text = "x7";
+                TestEnv.Raise(tv, "LoBoundaryTBx_Leave");
+                Assert.Equal("0006", TestEnv.Box(tv, "LoBoundaryTBx").Text);
                 TestEnv.Raise(tv, "RunBtn_Click");
 
                 Assert.Equal(0x55, ctrlr.Control.SPIRead(6, 8)[0]);
@@ -59,6 +62,10 @@ namespace SPITests
             using (TestEnv env = new TestEnv())
             {
                 cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                // Clear with no log file named yet only says so.
+                ctrlr.Cfg.ScriptLogFilename = null;
+                using (SPIScriptDlog dlg = new SPIScriptDlog(ctrlr))
+                    TestEnv.Raise(dlg, "ClearBtn_Click");
                 TestEnv.Raise(ctrlr.MW, "ScriptFilesTSMItem_Click", f =>
                 {
                     ((CheckBox)TestEnv.Box(f, "EnLogfileCkBx")).Checked = true;
