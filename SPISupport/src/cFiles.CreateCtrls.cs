@@ -92,13 +92,13 @@ namespace SPISupport
         {
             int red, green, blue;
             int Nbits = 0;
-            int blen = 0x1;
-            ulong mask, FieldVal;
-            int nctrls, shift, NumField;
+            int usage = 0x1;
+            ulong regaddr, weight;
+            int nctrls, regcnt, readwrite;
             int iPanel = 0;
             int iGroup = 0, cpind;
-            byte Xtype, PF;
-            bool MReg;
+            byte lsb, msb;
+            bool latchable;
             string pname, CtrlStr, CtrlType, gname, page, SCtrl;
             bool Bold, multiline;
             int ScBars, DLs;
@@ -120,7 +120,7 @@ namespace SPISupport
             // The same entry is read again below as CtrlStr, so the type tag and the control
             // string are one attribute.
             CtrlType = AttrList[6 + nctrls].Value;
-            NumField = Convert.ToInt32(AttrList[8 + nctrls].Value);
+            readwrite = Convert.ToInt32(AttrList[8 + nctrls].Value);
             Bold = Convert.ToBoolean(AttrList[22 + nctrls].Value);
             multiline = Convert.ToBoolean(AttrList[23 + nctrls].Value);
             ScBars = Convert.ToInt32(AttrList[24 + nctrls].Value);
@@ -156,9 +156,9 @@ namespace SPISupport
                 ((TextBox)MyControl).Leave += new EventHandler(dCtrlr.Control.Any_Leave);
                 ((TextBox)MyControl).BorderStyle = BorderStyle.FixedSingle;
                 ((TextBox)MyControl).Multiline = multiline;
-                // Only NumField values 2 and 3 set ReadOnly here; any other value keeps the
+                // Only readwrite values 2 and 3 set ReadOnly here; any other value keeps the
                 // TextBox default.
-                if (NumField == 2 | NumField == 3)
+                if (readwrite == 2 | readwrite == 3)
                 {
                     ((TextBox)MyControl).ReadOnly = false;
                 }
@@ -294,17 +294,17 @@ namespace SPISupport
             MyControl.Width = Convert.ToInt32(AttrList[11 + nctrls].Value);
             MyControl.Height = Convert.ToInt32(AttrList[12 + nctrls].Value);
             CtrlStr = AttrList[6 + nctrls].Value;
-            blen = Convert.ToInt32(AttrList[7 + nctrls].Value);
-            // The mask is read as hexadecimal without a prefix, while the field value below is
-            // parsed as decimal.
-            mask = ulong.Parse(AttrList[16 + nctrls].Value, System.Globalization.NumberStyles.HexNumber);
-            // Convert.ToByte limits the shift to 0 to 255 and throws above that, even though it is
-            // stored in an int.
-            shift = Convert.ToByte(AttrList[17 + nctrls].Value);
-            Xtype = Convert.ToByte(AttrList[18 + nctrls].Value);
-            PF = Convert.ToByte(AttrList[19 + nctrls].Value);
-            FieldVal = Convert.ToUInt64(AttrList[20 + nctrls].Value);
-            MReg = Convert.ToBoolean(AttrList[21 + nctrls].Value);
+            usage = Convert.ToInt32(AttrList[7 + nctrls].Value);
+            // The register address is read as hexadecimal without a prefix, while the weight below
+            // is parsed as decimal.
+            regaddr = ulong.Parse(AttrList[16 + nctrls].Value, System.Globalization.NumberStyles.HexNumber);
+            // Convert.ToByte limits the register count to 0 to 255 and throws above that, even though
+            // it is stored in an int.
+            regcnt = Convert.ToByte(AttrList[17 + nctrls].Value);
+            lsb = Convert.ToByte(AttrList[18 + nctrls].Value);
+            msb = Convert.ToByte(AttrList[19 + nctrls].Value);
+            weight = Convert.ToUInt64(AttrList[20 + nctrls].Value);
+            latchable = Convert.ToBoolean(AttrList[21 + nctrls].Value);
             if (CtrlType == "Btn")
             {
                 //Committee has it's own height, changing the height could cause issue.
@@ -316,7 +316,7 @@ namespace SPISupport
             {
                 // The trackbar range covers every value of the field. For example, 4 bits gives a
                 // maximum of 15.
-                Nbits = DetermineNumofBits(shift, PF, Xtype);
+                Nbits = DetermineNumofBits(regcnt, msb, lsb);
                 ((SliderControl)MyControl).TrackBarMax = (int)Math.Pow(2, Nbits) - 1;
             }
             if (CtrlType == "RBtn")
@@ -344,7 +344,7 @@ namespace SPISupport
                 ppind = inds.page;
                 if (pnlind != -1 & ppind != -1)
                 {
-                    chan.Pages[ppind].Panels[pnlind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, null, pname, null, SCtrl, CtrlStr, blen, NumField, mask, shift, Xtype, PF, FieldVal, MReg, red, green, blue, Bold, multiline, ScBars, DLs));
+                    chan.Pages[ppind].Panels[pnlind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, null, pname, null, SCtrl, CtrlStr, usage, readwrite, regaddr, regcnt, lsb, msb, weight, latchable, red, green, blue, Bold, multiline, ScBars, DLs));
                     cPanel panel = chan.Pages[ppind].Panels[pnlind];
                     // Finds the panel's index within whichever tab page contains it. That index is
                     // then used on the page resolved from chan, so both must be the same page.
@@ -376,7 +376,7 @@ namespace SPISupport
                 gpind = inds.group;
                 if (pnlind != -1 & ppind != -1 & gpind != -1)
                 {
-                    chan.Pages[ppind].Panels[pnlind].Groups[gpind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, null, null, gname, SCtrl, CtrlStr, blen, NumField, mask, shift, Xtype, PF, FieldVal, MReg, red, green, blue, Bold, multiline, ScBars, DLs));
+                    chan.Pages[ppind].Panels[pnlind].Groups[gpind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, null, null, gname, SCtrl, CtrlStr, usage, readwrite, regaddr, regcnt, lsb, msb, weight, latchable, red, green, blue, Bold, multiline, ScBars, DLs));
                     cPanel panel = chan.Pages[ppind].Panels[pnlind];
                     for (int i = 0; i < dCtrlr.MW.TabControl1.TabPages.Count; i++)
                     {
@@ -414,7 +414,7 @@ namespace SPISupport
                 {
                     // The cCtrl is given only the page name, and the control is placed directly on
                     // the tab page using page coordinates.
-                    chan.Pages[ppind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, page, null, null, SCtrl, CtrlStr, blen, NumField, mask, shift, Xtype, PF, FieldVal, MReg, red, green, blue, Bold, multiline, ScBars, DLs));
+                    chan.Pages[ppind].Ctrls.Add(new cCtrl(MyControl, LiVals, chan, page, null, null, SCtrl, CtrlStr, usage, readwrite, regaddr, regcnt, lsb, msb, weight, latchable, red, green, blue, Bold, multiline, ScBars, DLs));
                     cpind = dCtrlr.MW.TabControl1.TabPages.IndexOf(chan.Pages[ppind].Thepage);
                     dCtrlr.MW.TabControl1.TabPages[cpind].Controls.Add(MyControl);
                 }
