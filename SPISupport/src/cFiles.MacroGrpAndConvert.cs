@@ -204,15 +204,15 @@ namespace SPISupport
                         // position 4 as a bool. Fewer than five attributes throws
                         // ArgumentOutOfRangeException. Example: an attribute holding "1F" parses
                         // to 31.
-                        ulong w_cmnd;
+                        ulong r4;
 
-                        w_cmnd = ulong.Parse(MacroAttrList[0].Value, System.Globalization.NumberStyles.HexNumber);
-                        addr = ulong.Parse(MacroAttrList[1].Value, System.Globalization.NumberStyles.HexNumber);
-                        val = ulong.Parse(MacroAttrList[2].Value, System.Globalization.NumberStyles.HexNumber);
+                        addr = ulong.Parse(MacroAttrList[0].Value, System.Globalization.NumberStyles.HexNumber);
+                        val = ulong.Parse(MacroAttrList[1].Value, System.Globalization.NumberStyles.HexNumber);
+                        r4 = ulong.Parse(MacroAttrList[2].Value, System.Globalization.NumberStyles.HexNumber);
                         r5 = ulong.Parse(MacroAttrList[3].Value, System.Globalization.NumberStyles.HexNumber);
                         componentcnt = System.Convert.ToBoolean(MacroAttrList[4].Value);
 
-                        cMacroComponent MTemp = new cMacroComponent(w_cmnd, addr, val, r5, componentcnt);
+                        cMacroComponent MTemp = new cMacroComponent(addr, val, r4, r5, componentcnt);
 
                             dCtrlr.Cfg.MacroGroup.Macros[dCtrlr.Cfg.MacroGroup.Macros.Count - 1].MacroComponents.Add(MTemp);
                         // Cleared after every component, so the end-tag logic above can tell a
