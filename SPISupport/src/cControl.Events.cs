@@ -1059,7 +1059,7 @@ namespace SPISupport
             if (value > 0xFFFFFFFF)
             {   // set it to whatever the most recent value was,
                 // if the current value is greater than 0xFFFFFFFF
-                dCtrlr.Control.ShowErrorWin(25, "", 1);
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.GenericValueTooLarge, "", (int)ErrorActn.Nothing);
                 if (fallback_value <= 0xFFFFFFFF)
                 {
                     value = fallback_value;

@@ -187,7 +187,7 @@ namespace SPISupport
 
                     if (reg4index != 0 && reg5index != 0)
                     {
-                        dCtrlr.Control.ShowErrorWin(22, "", 1);
+                        dCtrlr.Control.ShowErrorWin((int)ErrorCode.BothDeviceIndexesSet, "", (int)ErrorActn.Nothing);
                     }
 
                     newDevIndex[0] = (byte)reg4index;
@@ -450,7 +450,7 @@ namespace SPISupport
                     if ((writeback[0] & XferBitEn) != 0)
                     {
                         noTxError = false;
-                        dCtrlr.Control.ShowErrorWin(23, "", 1);
+                        dCtrlr.Control.ShowErrorWin((int)ErrorCode.TransferBitNotCleared, "", (int)ErrorActn.Nothing);
                     }
 
                 }

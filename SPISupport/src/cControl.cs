@@ -866,7 +866,7 @@ namespace SPISupport {
               (show_error == true)) {
             // Error window 21 is shown only when startup suppression is off and the caller asked
             // for errors.
-            dCtrlr.Control.ShowErrorWin(21, "", 1);
+            dCtrlr.Control.ShowErrorWin((int)ErrorCode.NoBoardFound, "", (int)ErrorActn.Nothing);
           }
           SelectedBoardInstanceID = null;
         }

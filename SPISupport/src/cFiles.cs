@@ -747,7 +747,7 @@ namespace SPISupport
             {
                 if (temp == -1)
                 {
-                    dCtrlr.Control.ShowErrorWin(2, "", 1);
+                    dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgCheckFailed, "", (int)ErrorActn.Nothing);
                     return false;
                 }
             }
@@ -825,7 +825,7 @@ namespace SPISupport
             if (filename == "")
             {
                 ret = -1;
-                dCtrlr.Control.ShowErrorWin(26, "", 1);
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CalFilenameEmpty, "", (int)ErrorActn.Nothing);
                 return ret;
             }
 
@@ -840,7 +840,7 @@ namespace SPISupport
             else
             {
                 ret = -1;
-                dCtrlr.Control.ShowErrorWin(27, "", 1);
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CalFileNotFound, "", (int)ErrorActn.Nothing);
                 return ret;
             }
 
@@ -881,7 +881,7 @@ namespace SPISupport
             if (filename == "")
             {
                 ret = -1;
-                dCtrlr.Control.ShowErrorWin(13, "", 1);
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgFilenameEmpty, "", (int)ErrorActn.Nothing);
                 return ret;
             }
 
@@ -895,7 +895,7 @@ namespace SPISupport
             else
             {
                 ret = -1;
-                dCtrlr.Control.ShowErrorWin(14, "", 1);
+                dCtrlr.Control.ShowErrorWin((int)ErrorCode.CfgFileNotFound, "", (int)ErrorActn.Nothing);
                 return ret;
             }
 
