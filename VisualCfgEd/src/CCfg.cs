@@ -139,7 +139,7 @@ namespace VisualCfgEd
         bool dEditMode = true;
 
         int dCurrSearchIndex = 0;
-        int dCurrSearchMode = 1;
+        int dCurrSearchMode = (int)SearchMode.CTRL_NAME;
         int dPageFindMode;
         string dModifierText;
 

@@ -56,25 +56,25 @@ public partial class cSearchDlg : Form {
 	if(SearchCtrlRBtn.Checked) {
 
 	    if(SearchCtrlNameRBtn.Checked) {
-		dCtrlr.Cfg.CurrSearchMode = 1;
+		dCtrlr.Cfg.CurrSearchMode = (int)SearchMode.CTRL_NAME;
 		foundit = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd",
 		 SearchNameTBx.Text);
 		}
 
 	    if(SearchCtrlTypeRBtn.Checked) {
-		dCtrlr.Cfg.CurrSearchMode = 3;
+		dCtrlr.Cfg.CurrSearchMode = (int)SearchMode.CTRL_TYPE;
 		foundit = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd",
 		 SearchNameTBx.Text);
 		}
 	  
 	    if(SearchCtrlRegAddrRBtn.Checked) {
-		dCtrlr.Cfg.CurrSearchMode = 4;
+		dCtrlr.Cfg.CurrSearchMode = (int)SearchMode.CTRL_REG_ADDR;
 		foundit = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd",
 		 SearchNameTBx.Text);
 		}
 
 	    if(SearchCtrlNotCompletedRBtn.Checked) {
-		dCtrlr.Cfg.CurrSearchMode = 5;
+		dCtrlr.Cfg.CurrSearchMode = (int)SearchMode.CTRL_NOT_COMPLETED;
 		// Not-completed mode ignores the typed text and always passes "false".
 		foundit = dCtrlr.Owner.Control.FindCtrl("VisualCfgEd",
 		 "false");
@@ -231,7 +231,7 @@ public partial class cSearchDlg : Form {
     private void cSearchDlg_FormClosed(object sender, 
 	 System.Windows.Forms.FormClosedEventArgs e) {
 	// Puts the mode back to 1, the value Search uses for a name search.
-	dCtrlr.Cfg.CurrSearchMode = 1;
+	dCtrlr.Cfg.CurrSearchMode = (int)SearchMode.CTRL_NAME;
 	}
     }
 }
