@@ -681,7 +681,7 @@ namespace VisualCfgEd
         private void ProcessKeyStrokes()
         {
             // Esc
-            if(dCtrlr.Cfg.KeyCode == 27)
+            if(dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_ESC)
             {
                 // Esc drops all selections and both copy lists, so a pending copy can no longer be
                 // pasted afterwards. dPanelHasFocus is reset only when panels were selected.
@@ -699,7 +699,7 @@ namespace VisualCfgEd
                 ReDrawAllCtrls();
             }
             // Delete
-            if (dCtrlr.Cfg.KeyCode == 46)
+            if (dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_DEL)
             {
                 if (MessageBox.Show("Do you want to continue in deleting these items and all of their children?", "Warning!",
                    MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -737,7 +737,7 @@ namespace VisualCfgEd
 
            // 16, 17 and 18 are the Shift, Control and Alt keys themselves, so pressing a modifier
            // on its own only records state.
-           if(dCtrlr.Cfg.KeyCode != 16 && dCtrlr.Cfg.KeyCode != 17 && dCtrlr.Cfg.KeyCode != 18)
+           if(dCtrlr.Cfg.KeyCode != (int)KeyCodes.KEYCODE_SHIFT && dCtrlr.Cfg.KeyCode != (int)KeyCodes.KEYCODE_CONTROL && dCtrlr.Cfg.KeyCode != (int)KeyCodes.KEYCODE_ALT)
                 ProcessKeyStrokes();
         }
 

@@ -107,7 +107,7 @@ namespace VisualCfgEd
 
                         // With a key held, only key code 17 adds the control; any other held key
                         // leaves the list unchanged.
-                        if ((dCtrlr.Cfg.KeyDown == true && dCtrlr.Cfg.KeyCode == 17) || dCtrlr.Cfg.KeyDown == false)    //allows shift
+                        if ((dCtrlr.Cfg.KeyDown == true && dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_CONTROL) || dCtrlr.Cfg.KeyDown == false)    //allows shift
                             dControlList.Add((Control)sender);
                         ReDrawAllCtrls();
 

@@ -202,7 +202,7 @@ namespace VisualCfgEd
 						if ((this.dCtrlr.Cfg.KeyDown == false)) {
 							this.dPanelList.Clear();
 						}
-						if ((((this.dCtrlr.Cfg.KeyDown == true) && (this.dCtrlr.Cfg.KeyCode == 17)) || (this.dCtrlr.Cfg.KeyDown == false))) {
+						if ((((this.dCtrlr.Cfg.KeyDown == true) && (this.dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_CONTROL)) || (this.dCtrlr.Cfg.KeyDown == false))) {
 							this.dPanelList.Add(((System.Windows.Forms.Control)(sender)));
 						}
 						if (((this.dSelectedPnl != null) && (this.dCtrlr.Cfg.KeyDown == false))) {

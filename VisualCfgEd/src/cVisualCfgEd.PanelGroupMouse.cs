@@ -400,7 +400,7 @@ namespace VisualCfgEd
                         // With no key held, the clicked group replaces the selection. With key
                         // code 17 held, the group is added to the existing selection. With any
                         // other key held, the selection is left as it is.
-                        if (((dCtrlr.Cfg.KeyDown == true) && (dCtrlr.Cfg.KeyCode == 17)) || (dCtrlr.Cfg.KeyDown == false))
+                        if (((dCtrlr.Cfg.KeyDown == true) && (dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_CONTROL)) || (dCtrlr.Cfg.KeyDown == false))
 						{
 							dGrpList.Add((Control)sender);
 						}
@@ -912,7 +912,7 @@ namespace VisualCfgEd
                         // This uses the same key rule as for groups. Key code 17 adds to the
                         // selection, no key replaces it, and any other key leaves the selection
                         // unchanged.
-                        if ((dCtrlr.Cfg.KeyDown == true) && (dCtrlr.Cfg.KeyCode == 17) || (dCtrlr.Cfg.KeyDown == false))
+                        if ((dCtrlr.Cfg.KeyDown == true) && (dCtrlr.Cfg.KeyCode == (int)KeyCodes.KEYCODE_CONTROL) || (dCtrlr.Cfg.KeyDown == false))
 						{
 							dGrpCtrlList.Add((Control)sender);
 						}
