@@ -355,8 +355,7 @@ namespace SPISupport
         {
             // Text that isn't a hex number fitting 64 bits is treated as 0, so it is rejected below.
             ulong temp;
-            if (!ulong.TryParse(LoBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp))
-                temp = 0;
+            ulong.TryParse(LoBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp);
 
             // A low bound is accepted only from 6 up to the current high bound. Both start at 6,
             // so the high bound has to be raised before the low one can move up.
@@ -378,8 +377,7 @@ namespace SPISupport
         private void HiBoundaryTBx_Leave(object sender, System.EventArgs e)
         {
             ulong temp;
-            if (!ulong.TryParse(HiBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp))
-                temp = 0;
+            ulong.TryParse(HiBoundaryTBx.Text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out temp);
 
             // A high bound is accepted only if it is not below the low bound.
             if (temp >= loboundary)
