@@ -388,13 +388,6 @@ namespace VisualCfgEd {
             if (DestPg.PageUsage != SourcePg.PageUsage || DestPg.GlobalUsage != SourcePg.GlobalUsage || DestPg.LocalUsageTypeIsADC != SourcePg.LocalUsageTypeIsADC) {
               return;
             }
-            // Each page object keeps its own TabPage and both tabs keep matching names, so later
-            // lookups by tab name (FindPage) still resolve to the right page object after the
-            // move.
-            SourcePg.Thepage = src;
-            DestPg.Thepage = page;
-            SourcePg.Thepage.Name = SourcePg.Name;
-            DestPg.Thepage.Name = DestPg.Name;
             // Swaps positions with Tab that
             // the Drag operation is occuring over
 
