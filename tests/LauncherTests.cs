@@ -51,5 +51,43 @@ namespace SPITests
                 Assert.Contains("<DevCfg Parameter=\"" + Path.Combine(dir, "DevAG1R01.cfg") + "\"/>", File.ReadAllText("DevB.stp"));
             }
         }
+
+        [Fact]
+        public void AddWithAnIncompleteEntryOrATakenStartUpNameMakesAndRewritesNoFile()
+        {
+            using (new TestEnv())
+            using (GrpLauncherForm form = new GrpLauncherForm())
+            {
+                ListBox list = (ListBox)TestEnv.Box(form, "CfgsLBx");
+                string[] cfgs = Directory.GetFiles("Cfgs");
+                string deva = File.ReadAllText("DevA.stp");
+                TestEnv.Box(form, "StartUpFilenameTBx").Text = "DevB";
+                TestEnv.Raise(form, "StartUpFilenameTBx_Leave");
+                TestEnv.Box(form, "ChipSelCmbBx").Text = "2";
+                TestEnv.Box(form, "DevCfgFilenameTBx").Text = "Cfgs/Missing.cfg";
+                TestEnv.Raise(form, "AddBtn_Click");
+                // No chip select.
+                TestEnv.Box(form, "DevCfgFilenameTBx").Text = "Cfgs/DevAR01.cfg";
+                ((ComboBox)TestEnv.Box(form, "ChipSelCmbBx")).SelectedIndex = -1;
+                TestEnv.Raise(form, "AddBtn_Click");
+                // A start-up file that exists, its overwrite declined.
+                TestEnv.Box(form, "StartUpFilenameTBx").Text = "DevA";
+                TestEnv.Raise(form, "StartUpFilenameTBx_Leave");
+                TestEnv.Box(form, "ChipSelCmbBx").Text = "2";
+                TestEnv.Raise(form, "AddBtn_Click");
+                Assert.Equal(cfgs, Directory.GetFiles("Cfgs"));
+                Assert.Equal(deva, File.ReadAllText("DevA.stp"));
+
+                // The start-up file of an added entry is not taken for the next one.
+                TestEnv.Box(form, "StartUpFilenameTBx").Text = "DevB";
+                TestEnv.Raise(form, "StartUpFilenameTBx_Leave");
+                TestEnv.Raise(form, "AddBtn_Click");
+                string devb = File.ReadAllText("DevB.stp");
+                TestEnv.Box(form, "ChipSelCmbBx").Text = "3";
+                TestEnv.Raise(form, "AddBtn_Click");
+                Assert.Equal(devb, File.ReadAllText("DevB.stp"));
+                Assert.Equal(new object[] { "[1]     DevA.stp", "[2]     DevB.stp" }, list.Items.Cast<object>());
+            }
+        }
     }
 }

@@ -211,11 +211,21 @@ namespace SPIGroupLauncher
         {
             bool RtnBool = true ;
 
+            // A start-up file name whose overwrite was declined, or no chip select, counts as no
+            // entry.
             if ((GrpFilenameTBx.Text == "") 
                 || (StartUpFilenameTBx.Text == "") 
-                || (DevCfgFilenameTBx.Text == ""))
+                || (DevCfgFilenameTBx.Text == "")
+                || (ChipSelCmbBx.Text == "")
+                || (dCurrStartUpFilename == null))
             {
                 MessageBox.Show("No entry has been made for at least one of the textboxes.", "Textbox input error!");
+                RtnBool = false ;
+            }
+            // A start-up file that an earlier Add made is not rewritten for another entry.
+            else if (!dOverwriteStartUpFile && !FileDoesnotExists(dCurrStartUpFilename))
+            {
+                MessageBox.Show("Requested startup file " + dCurrStartUpFilename + " already exists. Enter another startup filename.", "Textbox input error!");
                 RtnBool = false ;
             }
             return RtnBool ;
@@ -374,8 +384,7 @@ namespace SPIGroupLauncher
 
             FileInfo fi1 = new FileInfo(dCurrStartUpFilename);
 
-            // When the file exists and overwriting was not confirmed, CreateText still truncates
-            // it.
+            // An existing file gets here only when its overwrite was confirmed (TBxsInputsOK).
             if ((fi1.Exists) && dOverwriteStartUpFile )
                 fi1.Delete();
             sw = fi1.CreateText();
@@ -485,10 +494,15 @@ namespace SPIGroupLauncher
                 return;
 
             FileInfo fi = new FileInfo(DevCfgFilenameTBx.Text);
-            ReadKey(DevCfgFilenameTBx.Text, "DEVICE", "DeviceCal", ref rsg);
+            if (fi.Exists)
+                ReadKey(DevCfgFilenameTBx.Text, "DEVICE", "DeviceCal", ref rsg);
             // Only the first attribute value of the DeviceCal node is used as the calibration
-            // filename; if the node or section is missing, or the load fails, the list is empty
-            // and indexing it throws.
+            // filename; a cfg that is missing, does not load or names no DeviceCal adds nothing.
+            if (rsg.Count == 0)
+            {
+                MessageBox.Show("Requested device cfg file " + DevCfgFilenameTBx.Text + " was not found or names no DeviceCal.", "File load error!");
+                return;
+            }
             DDCalFile = rsg[0];
             FileInfo fi1 = new FileInfo(DDCalFile);
 
@@ -555,8 +569,7 @@ namespace SPIGroupLauncher
                 ChangeEmbeddedFilename(tempddcal);
                 ChangeEmbeddedFilename(tempfilename);
 
-                // ChipSel is written as a single attribute value taken from the combo box; an
-                // empty selection writes an empty string.
+                // ChipSel is written as a single attribute value taken from the combo box.
                 sg.Add(ChipSelCmbBx.Text);
                 SetKey(tempfilename, "DEVICE", "ChipSel", sg);
 
@@ -566,8 +579,8 @@ namespace SPIGroupLauncher
                     index = tempfilename.LastIndexOf(@"\");
                     if (index != -1)
                         current_file = "    " + tempfilename.Substring(index + 1, tempfilename.Length - index - 1);
-                    // Convert.ToInt32 throws if no chip select was chosen, since the combo text is
-                    // then empty. Two-digit values get one less space so the columns stay aligned.
+                    // A chip select was chosen (TBxsInputsOK). Two-digit values get one less space
+                    // so the columns stay aligned.
                     if (Convert.ToInt32(ChipSelCmbBx.Text) > 9)
                         spacestring = "    ";
                     // An entry reads "[CS]" then spaces, the startup name, the cfg copy name and
@@ -642,8 +655,7 @@ namespace SPIGroupLauncher
 
             filemnetemp = sTempStr + ".stp";
 
-            // If an existing startup file is not to be overwritten, dCurrStartUpFilename keeps its
-            // previous value.
+            // If an existing startup file is not to be overwritten, no startup file is named.
             if (FileDoesnotExists (filemnetemp) )
                 dCurrStartUpFilename = filemnetemp;
             else
@@ -657,6 +669,7 @@ namespace SPIGroupLauncher
                 else
                 {
                     dOverwriteStartUpFile = false;
+                    dCurrStartUpFilename = null;
                 }
            }
 
