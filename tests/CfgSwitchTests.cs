@@ -106,18 +106,21 @@ namespace SPITests
                 string before = string.Join("\n", ctrlr.Control.ConvertAllRegsToCal("SPISupport", true).CalArray);
 
                 // Current against the device's own cal, which succeeds, then against another
-                // device's cal, which aborts.
-                foreach (string cal in new[] { "Cfgs/DevAR01.cal", "Cfgs/DevBR01.cal" })
+                // device's cal, which aborts; last the device's defaults against a cal whose
+                // registers fit no section of this device, which does not load.
+                File.WriteAllText("Other.cal", File.ReadAllText("Cfgs/DevAR01.cal").Replace("GLOBAL", "NOSUCH"));
+                foreach (Tuple<string, int> run in new[] { Tuple.Create("Cfgs/DevAR01.cal", 2), Tuple.Create("Cfgs/DevBR01.cal", 2), Tuple.Create("Other.cal", 1) })
                 {
                     cCalDiffDlg dlg = new cCalDiffDlg(ctrlr, "", 0);
-                    typeof(cCalDiffDlg).GetField("dInputFilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, cal);
-                    typeof(cCalDiffDlg).GetField("dCompMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, 2);
+                    typeof(cCalDiffDlg).GetField("dInputFilename", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, run.Item1);
+                    typeof(cCalDiffDlg).GetField("dCompMode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dlg, run.Item2);
                     TestEnv.Raise(dlg, "RunBtn_Click");
                     dlg.Dispose();
 
                     Assert.Equal(before, string.Join("\n", ctrlr.Control.ConvertAllRegsToCal("SPISupport", true).CalArray));
                     Assert.False(pdwn.Checked);
                     Assert.Equal(0, ctrlr.Control.SPIRead(8, 8)[0]);
+                    Assert.Equal("Cfgs/DevAR01.cal", ctrlr.Cfg.CalFilename);
                 }
             }
         }

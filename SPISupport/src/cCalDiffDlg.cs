@@ -453,6 +453,8 @@ namespace SPISupport
 
             //The current DUT regs could be used to make a cal but how could the "comment" data  be filled in?
             dTmpCal1 = dCtrlr.Control.ConvertAllRegsToCal("SPISupport", false);
+            // A cal file that does not load skips the comparison; the snapshot is still restored.
+            bool calread = true;
 
 
             // Soft reset: write 1 through the reset control, then read chip_port_config back.
@@ -518,7 +520,7 @@ namespace SPISupport
                 if (dCtrlr.Files.ReadDeviceCal() != 0)
                 {
                     MessageBox.Show("Could not open cal file.");
-                    return;
+                    calread = false;
                 }
 
                 dTmpCal3 = dCtrlr.Control.ConvertAllRegsToCal("SPISupport", false);
@@ -547,7 +549,7 @@ namespace SPISupport
                 if (dCtrlr.Files.ReadDeviceCal() != 0)
                 {
                     MessageBox.Show("Could not open cal file.");
-                    return;
+                    calread = false;
                 }
 
                 dTmpCal2 = dCtrlr.Control.ConvertAllRegsToCal("SPISupport", false);
@@ -556,10 +558,11 @@ namespace SPISupport
             }
 
             //Compare the two cals
-            int compared = Compare();
+            int compared = calread ? Compare() : 0;
 
-            // Restore the snapshot taken at the start, also when Compare aborts, write it to the
-            // chip and show it in the controls, undoing the soft reset or file load.
+            // Restore the snapshot taken at the start, also when Compare aborts or the cal file
+            // did not load, write it to the chip and show it in the controls, undoing the soft
+            // reset or file load.
             if (dCtrlr.Control.ConvertCalToAllRegs("SPISupport", dTmpCal1, true) != 0)
             {
                 MessageBox.Show("Error in Control.ConvertCalToAllRegs().");
@@ -570,6 +573,9 @@ namespace SPISupport
             dCtrlr.Control.WriteAllRegs();
             dCtrlr.Control.LoadRegIndexes("SPISupport");
             dCtrlr.Control.LoadCtrls("SPISupport", true, 0);
+
+            if (!calread)
+                return;
 
             if (compared != 0)
             {
