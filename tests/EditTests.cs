@@ -104,5 +104,73 @@ namespace SPITests
                 Assert.Equal(11, Board(ctrlr, 0x15));
             }
         }
+
+        [Fact]
+        public void TextOfTheWrongBaseInAGenericBoxIsRefusedAndTheChipSelectKept()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                short chipsel = ctrlr.Cfg.ChipSel;
+                Control len = env.Ctrl(ctrlr, "GenRegLen0TBx");
+                len.Text = "abc";
+                TestEnv.Raise(ctrlr.Control, "Any_Leave", sender: len);
+                Control bin = env.Ctrl(ctrlr, "GenBinAddr0TBx");
+                bin.Text = "2";
+                TestEnv.Raise(ctrlr.Control, "Any_Leave", sender: bin);
+                Assert.Equal(8, ctrlr.Cfg.GenericRegLen);
+                Assert.Equal(chipsel, ctrlr.Cfg.ChipSel);
+            }
+        }
+
+        private static cValModifier Modifier(string function, string type, string dest, params string[] sourcesandvalues)
+        {
+            cValModifier mod = new cValModifier();
+            mod.FunctionName = function;
+            mod.DataType.Type = type;
+            mod.DestCtrlName = dest;
+            for (int i = 0; i < sourcesandvalues.Length; i += 2)
+            {
+                cFunctionParam param = new cFunctionParam();
+                param.Source = sourcesandvalues[i];
+                param.Value = sourcesandvalues[i + 1];
+                mod.FunctionParams.Add(param);
+            }
+            return mod;
+        }
+
+        [Fact]
+        public void EachModifierTypeWritesTheResultOfItsFunction()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                cCtrlr ctrlr = env.StartProgram("SPI.cfg");
+                cCtrl scale = ctrlr.Control.FindCtrl("SPISupport", "ScaleTBx");
+                System.Windows.Forms.ComboBox range = (System.Windows.Forms.ComboBox)env.Ctrl(ctrlr, "RangeCmbBx");
+                range.Items.Clear();
+                range.Items.AddRange(new object[] { "0", "2", "4" });
+                // Text typed, modifier, value written to register 15.
+                foreach (Tuple<string, cValModifier, int> run in new[]
+                {
+                    Tuple.Create("7", Modifier("Mod", "Double", "", "Primary", "", "Fixed", "3"), 1),
+                    Tuple.Create("7", Modifier("Mod", "Hex", "", "Primary", "", "Fixed", "3"), 1),
+                    Tuple.Create("9", Modifier("Div", "ULong", "", "Primary", "", "Fixed", "4"), 2),
+                    Tuple.Create("101", Modifier("Add", "Bin", "", "Primary", "", "Fixed", "1"), 6),
+                    Tuple.Create("-3", Modifier("RemoveSign", "Int", "", "Primary", "", "Fixed", "256"), 253),
+                    Tuple.Create("200", Modifier("2sComp", "Int", "", "Primary", ""), 200),
+                    Tuple.Create("5", Modifier("Mult", "Double", "NoSuchCtrl", "Primary", "", "Fixed", "2"), 10),
+                    // A combo box destination selects the item holding the value.
+                    Tuple.Create("2", Modifier("Add", "Double", "RangeCmbBx", "Primary", "", "Fixed", "0"), 2),
+                })
+                {
+                    scale.ValModifiers.Clear();
+                    scale.ValModifiers.Add(run.Item2);
+                    scale.Thectrl.Text = run.Item1;
+                    ctrlr.Control.Any_Leave(scale.Thectrl, EventArgs.Empty);
+                    Assert.Equal(run.Item3, Board(ctrlr, 0x15));
+                }
+                Assert.Equal("2", range.SelectedItem);
+            }
+        }
     }
 }

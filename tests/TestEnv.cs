@@ -142,7 +142,7 @@ namespace SPITests
                 }
             };
             closer.Start();
-            window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new[] { sender ?? window, EventArgs.Empty });
+            window.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(window, new[] { sender ?? window, EventArgs.Empty });
             closer.Stop();
         }
 

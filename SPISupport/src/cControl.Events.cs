@@ -107,64 +107,74 @@ namespace SPISupport
                                 || sender_name == "EngAccessRegTBx"
                                 || sender_name == "ProductCfgAccessRegTBx02")
                             {
-                                if (sender_name == "GenRegLen0TBx")
+                                try
                                 {
-                                    dCtrlr.Cfg.GenericRegLen = Convert.ToInt32(((TextBox)sender).Text);  // no need in doing validation
-                                }
-                                else if (sender_name == "GenBinAddr0TBx"
-                                    || sender_name == "GenHexAddr0TBx"
-                                    || sender_name == "GenDecAddr0TBx"
-                                    || sender_name == "GenBinWriteVal0TBx"
-                                    || sender_name == "GenHexWriteVal0TBx"
-                                    || sender_name == "GenDecWriteVal0TBx")
-                                {
-                                    if (sender_name == "GenBinAddr0TBx"
-                                        || sender_name == "GenBinWriteVal0TBx")
+                                    if (sender_name == "GenRegLen0TBx")
                                     {
-                                        // The Bin, Hex and Dec boxes share one value, and the base
-                                        // depends on which box was edited. Text that is not valid
-                                        // in that base throws from Convert.
-                                        val = Convert.ToUInt64(textbx.Text, 2);
+                                        dCtrlr.Cfg.GenericRegLen = Convert.ToInt32(((TextBox)sender).Text);  // validated by the catch below
                                     }
-                                    else if (sender_name == "GenHexAddr0TBx"
-                                        || sender_name == "GenHexWriteVal0TBx")
-                                    {
-                                        val = Convert.ToUInt64(textbx.Text, 16);
-                                    }
-                                    else if (sender_name == "GenDecAddr0TBx"
+                                    else if (sender_name == "GenBinAddr0TBx"
+                                        || sender_name == "GenHexAddr0TBx"
+                                        || sender_name == "GenDecAddr0TBx"
+                                        || sender_name == "GenBinWriteVal0TBx"
+                                        || sender_name == "GenHexWriteVal0TBx"
                                         || sender_name == "GenDecWriteVal0TBx")
                                     {
-                                        val = Convert.ToUInt64(textbx.Text, 10);
-                                    }
+                                        if (sender_name == "GenBinAddr0TBx"
+                                            || sender_name == "GenBinWriteVal0TBx")
+                                        {
+                                            // The Bin, Hex and Dec boxes share one value, and the
+                                            // base depends on which box was edited. Text that is not
+                                            // valid in that base throws from Convert, caught below.
+                                            val = Convert.ToUInt64(textbx.Text, 2);
+                                        }
+                                        else if (sender_name == "GenHexAddr0TBx"
+                                            || sender_name == "GenHexWriteVal0TBx")
+                                        {
+                                            val = Convert.ToUInt64(textbx.Text, 16);
+                                        }
+                                        else if (sender_name == "GenDecAddr0TBx"
+                                            || sender_name == "GenDecWriteVal0TBx")
+                                        {
+                                            val = Convert.ToUInt64(textbx.Text, 10);
+                                        }
 
-                                    if (sender_name == "GenBinAddr0TBx" || sender_name == "GenHexAddr0TBx" || sender_name == "GenDecAddr0TBx")
-                                    {
-                                        // fcn_ctrl.Value is passed as the fallback, used if the
-                                        // typed value is wider than 32 bits.
-                                        SetGenericAddressReadWrite(val, fcn_ctrl.Value, GenericAddrReadWrite.Address);
+                                        if (sender_name == "GenBinAddr0TBx" || sender_name == "GenHexAddr0TBx" || sender_name == "GenDecAddr0TBx")
+                                        {
+                                            // fcn_ctrl.Value is passed as the fallback, used if the
+                                            // typed value is wider than 32 bits.
+                                            SetGenericAddressReadWrite(val, fcn_ctrl.Value, GenericAddrReadWrite.Address);
+                                        }
+                                        if (sender_name == "GenBinWriteVal0TBx" || sender_name == "GenHexWriteVal0TBx" || sender_name == "GenDecWriteVal0TBx")
+                                        {
+                                            SetGenericAddressReadWrite(val, fcn_ctrl.Value, GenericAddrReadWrite.Write);
+                                        }
                                     }
-                                    if (sender_name == "GenBinWriteVal0TBx" || sender_name == "GenHexWriteVal0TBx" || sender_name == "GenDecWriteVal0TBx")
+                                    else if (sender_name == "EngAccess0TBx")
                                     {
-                                        SetGenericAddressReadWrite(val, fcn_ctrl.Value, GenericAddrReadWrite.Write);
+                                        // The engineering and product-config access boxes are
+                                        // always read as hexadecimal.
+                                        dCtrlr.Cfg.EngAccess = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
+                                    }
+                                    else if (sender_name == "EngAccessRegTBx")
+                                    {
+                                        dCtrlr.Cfg.EngAccessReg = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
+                                    }
+                                    else if (sender_name == "ProductCfgAccessTBx02")
+                                    {
+                                        dCtrlr.Cfg.ProductCfgAccess = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
+                                    }
+                                    else if (sender_name == "ProductCfgAccessRegTBx02")
+                                    {
+                                        dCtrlr.Cfg.ProductCfgAccessReg = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
                                     }
                                 }
-                                else if (sender_name == "EngAccess0TBx")
+                                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                                 {
-                                    // The engineering and product-config access boxes are always
-                                    // read as hexadecimal.
-                                    dCtrlr.Cfg.EngAccess = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
-                                }
-                                else if (sender_name == "EngAccessRegTBx")
-                                {
-                                    dCtrlr.Cfg.EngAccessReg = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
-                                }
-                                else if (sender_name == "ProductCfgAccessTBx02")
-                                {
-                                    dCtrlr.Cfg.ProductCfgAccess = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
-                                }
-                                else if (sender_name == "ProductCfgAccessRegTBx02")
-                                {
-                                    dCtrlr.Cfg.ProductCfgAccessReg = UInt64.Parse(((TextBox)sender).Text, System.Globalization.NumberStyles.HexNumber);
+                                    // Text that is no number of the box's base is reported, and no further chip
+                                    // select is driven with it.
+                                    MessageBox.Show(ex.Message, "Incorrect Entry");
+                                    break;
                                 }
                                 skip = true;
                             }

@@ -21,7 +21,6 @@ namespace SPISupport
             cVariantData[] VarDataArray = new cVariantData[4];
             cCtrl sctrl = null;
             int i;
-            int x;
             int numbits = 0;
             uint Val = 0;
             uint msb = 0;
@@ -211,10 +210,7 @@ namespace SPISupport
                                 return 0;
                             }
 
-                            while (VarDataArray[0].Double > VarDataArray[1].Double)
-                                VarDataArray[0].Double = VarDataArray[0].Double - VarDataArray[1].Double;
-
-                            VarData.Double = (VarDataArray[0].Double / VarDataArray[1].Double);
+                            VarData.Double = (VarDataArray[0].Double % VarDataArray[1].Double);
                         }
                         if ((Mod.FunctionName == "RemoveSign") && (Mod.FunctionParams.Count == 2))
                         {
@@ -345,29 +341,28 @@ namespace SPISupport
                                     }
                                 }
 
-                                if (sctrl.Type == "CSldr")
+                                if ((sctrl != null) && (sctrl.Type == "CSldr"))
                                 {
                                     sctrl.Value = (ulong)VarData.Double;
                                     ((SliderControl)sctrl.Thectrl).NumericUpDown1.Value = (Convert.ToDecimal(VarData.Double));
                                 }
 
-                                if (sctrl.Type == "CmbBx")
+                                if ((sctrl != null) && (sctrl.Type == "CmbBx"))
                                 {
 
                                     sctrl.Value = (ulong)VarData.Double;
 
                                     // The selection is set only when the value's decimal text is
-                                    // among the items. SelectedIndex is then set to the value
-                                    // itself, which relies on item i holding the text of i.
+                                    // among the items: the item holding that text is selected.
                                     if (((ComboBox)sctrl.Thectrl).Items.Contains(Convert.ToDecimal(VarData.Double).ToString()))
                                     {
-                                        ((ComboBox)sctrl.Thectrl).SelectedIndex = (int)VarData.Double;
+                                        ((ComboBox)sctrl.Thectrl).SelectedIndex = ((ComboBox)sctrl.Thectrl).Items.IndexOf(Convert.ToDecimal(VarData.Double).ToString());
                                         ((ComboBox)sctrl.Thectrl).Text = (string)((ComboBox)sctrl.Thectrl).Items[((ComboBox)sctrl.Thectrl).SelectedIndex];
                                     }
                                 }
 
                                 // Any value below 1 stores 0 in Value; 1 and above store 1.
-                                if (sctrl.Type == "ChkBx")
+                                if ((sctrl != null) && (sctrl.Type == "ChkBx"))
                                 {
                                     if (VarData.Double < 1)
                                         sctrl.Value = 0;
@@ -453,7 +448,7 @@ namespace SPISupport
                         {
                             if (VarDataArray[0].Int < 0)
                                 VarDataArray[0].Int = VarDataArray[1].Int + VarDataArray[0].Int;
-                            VarData.Double = VarDataArray[0].Int;
+                            VarData.Int = VarDataArray[0].Int;
                         }
                         // Maps a signed value onto the n-bit unsigned range, with msb = 2^(n-1).
                         // For n = 8, msb is 128: -1 gives 127, which is below msb, so 127+128 =
@@ -480,9 +475,9 @@ namespace SPISupport
 
                             msb = (uint)Math.Pow(2, numbits - 1);
 
-                            // Non-negative values below msb pass unchanged. Negative values are
-                            // offset by 2^n; for n = 8, -3 gives 256-3 = 253.
-                            if ((VarDataArray[0].Int >= 0) && (VarDataArray[0].Int < msb))
+                            // Non-negative values pass unchanged. Negative values are offset by
+                            // 2^n; for n = 8, -3 gives 256-3 = 253.
+                            if (VarDataArray[0].Int >= 0)
                                 Val = (uint)VarDataArray[0].Int;
 
                             if (VarDataArray[0].Int < 0)
@@ -637,18 +632,14 @@ namespace SPISupport
                                 }
                             }
                         }
-                        if ((Mod.FunctionName == "Div") && (Mod.FunctionParams.Count == 4))
+                        if ((Mod.FunctionName == "Div") && (Mod.FunctionParams.Count == 2))
                         {
-                            if (VarDataArray[1].Double == 0)
+                            if (VarDataArray[1].ULong == 0)
                             {
                                 MessageBox.Show("Cannot divide by zero", "Incorrect Entry");
                                 return 0;
                             }
-                            // The dividend is cast to int before DivRem, so operands above
-                            // int.MaxValue do not keep their value.
-                            VarDataArray[0].Int = (int)VarDataArray[0].ULong;
-                            x = Math.DivRem(VarDataArray[0].Int, VarDataArray[1].Int, out i);
-                            VarData.ULong = (ulong)x;
+                            VarData.ULong = (VarDataArray[0].ULong / VarDataArray[1].ULong);
                         }
                         if ((Mod.FunctionName == "Mult") && (Mod.FunctionParams.Count == 2))
                             VarData.ULong = (VarDataArray[0].ULong * VarDataArray[1].ULong);
@@ -759,12 +750,7 @@ namespace SPISupport
                                 return 0;
                             }
 
-                            // Repeated subtraction stops once the value is no more than the
-                            // divisor, so the time taken grows with the quotient.
-                            while (VarDataArray[0].ULong > VarDataArray[1].ULong)
-                                VarDataArray[0].ULong = VarDataArray[0].ULong - VarDataArray[1].ULong;
-
-                            VarData.ULong = (VarDataArray[0].ULong / VarDataArray[1].ULong);
+                            VarData.ULong = (VarDataArray[0].ULong % VarDataArray[1].ULong);
                         }
                         if ((Mod.FunctionName == "RemoveSign") && (Mod.FunctionParams.Count == 2))
                         {
@@ -891,10 +877,7 @@ namespace SPISupport
                                 return 0;
                             }
 
-                            while (VarDataArray[0].ULong > VarDataArray[1].ULong)
-                                VarDataArray[0].ULong = VarDataArray[0].ULong - VarDataArray[1].ULong;
-
-                            VarData.ULong = (VarDataArray[0].ULong / VarDataArray[1].ULong);
+                            VarData.ULong = (VarDataArray[0].ULong % VarDataArray[1].ULong);
                         }
                         if ((Mod.FunctionName == "RemoveSign") && (Mod.FunctionParams.Count == 2))
                         {
@@ -928,7 +911,6 @@ namespace SPISupport
                                 }
                             }
                         }
-                        VarData.ULong = VarDataArray[0].ULong;
                         TmpType = "Bin";
                     }
                 }
