@@ -94,5 +94,39 @@ namespace SPITests
                 Assert.Equal(4, page.Panels[0].Ctrls.Single(c => c.Name == "OutModeCmbBx").CtrlExtList[0].Keys.Count);
             }
         }
+
+        private static void Drag(MouseEventHandler down, MouseEventHandler up, Control on, int x0, int y0, int x1, int y1)
+        {
+            down(on, new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
+            up(on, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+        }
+
+        [Fact]
+        public void ADragTowardTheUpperLeftSelectsAndTheRightHandleWidensTheSelection()
+        {
+            using (TestEnv env = new TestEnv())
+            {
+                VisualCfgEd.cCtrlr vce = OpenEditorOnShippedDevice(env.StartProgram("SPI.cfg"));
+                VisualCfgEd.cVisualCfgEd ed = vce.MW;
+                cPage page = vce.Cfg.Global.Pages[0];
+                Panel pnl2 = page.Panels[1].Thepanel;
+                GroupBox grp = page.Panels[0].Groups[0].Thegroup;
+                Control rbtn = page.Panels[0].Groups[0].Ctrls[0].Thectrl;
+                ((TabControl)page.Thepage.Parent).SelectedTab = page.Thepage;
+                // On the page, ending in the gap above the panels: Pnl0002 (Left 376, Width 380).
+                Drag(ed.PageOnMouseDown, ed.PageOnMouseUp, page.Thepage, 500, 320, 370, 4);
+                // Its right handle, 4 right of the border on the grid of 8, moved by 24.
+                Drag(ed.PageOnMouseDown, ed.PageOnMouseUp, page.Thepage, 760, 158, 784, 158);
+                Assert.Equal(404, pnl2.Width);
+                // On Pnl0001, ending above Grp0001 (Left 8, Width 340).
+                Drag(ed.PanelOnMouseDown, ed.PanelOnMouseUp, page.Panels[0].Thepanel, 340, 200, 300, 140);
+                Drag(ed.PanelOnMouseDown, ed.PanelOnMouseUp, page.Panels[0].Thepanel, 352, 180, 376, 180);
+                Assert.Equal(364, grp.Width);
+                // In Grp0001, ending above ClkDivRBtn1 (Left 8, Width 100).
+                Drag(ed.GrpOnMouseDown, ed.GrpOnMouseUp, grp, 115, 50, 4, 20);
+                Drag(ed.GrpOnMouseDown, ed.GrpOnMouseUp, grp, 112, 34, 136, 34);
+                Assert.Equal(124, rbtn.Width);
+            }
+        }
     }
 }

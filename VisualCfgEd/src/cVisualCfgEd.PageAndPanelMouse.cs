@@ -35,8 +35,6 @@ namespace VisualCfgEd
 						{
 							this.dPageEndPt.Y = e.Y;
 						}
-						this.dPageEndPt.X = e.X;
-						this.dPageEndPt.Y = e.Y;
 						this.DrawDragRect(g, ((System.Windows.Forms.Control)(sender)), true, this.dPageStartPt, this.dPageEndPt, this.dOldPageEndPt);
 						System.Drawing.Rectangle rectangle1 = new System.Drawing.Rectangle(this.dPageStartPt.X, this.dPageStartPt.Y, (this.dPageEndPt.X - this.dPageStartPt.X), (this.dPageEndPt.Y - this.dPageStartPt.Y));
 						SPISupport.cPage Page = this.dCtrlr.Control.FindPage(((System.Windows.Forms.TabPage)(this.tabControl1.TabPages[this.tabControl1.SelectedIndex])).Name);

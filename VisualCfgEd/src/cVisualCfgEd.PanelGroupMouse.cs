@@ -49,14 +49,9 @@ namespace VisualCfgEd
 						{
 							dPanelEndPt.Y = e.Y;
 						}
-						
-						dPanelEndPt.X= e.X;
-						dPanelEndPt.Y= e.Y;
 
 						DrawDragRect(g, (Control)sender, true, dPanelStartPt, dPanelEndPt, dPanelEndPt);
-                        // The rectangle is built from the stored corner points. If the end lies
-                        // left of or above the start, the width or height is negative, and
-                        // IntersectsWith then matches nothing.
+                        // The rectangle is built from the ordered corner points.
                         Rectangle rect = new Rectangle(dPanelStartPt.X, dPanelStartPt.Y, dPanelEndPt.X - dPanelStartPt.X, dPanelEndPt.Y - dPanelStartPt.Y);
 
                         cPanel PntrPanel = dCtrlr.Control.FindPnl(((Panel)sender).Name);
@@ -228,7 +223,7 @@ namespace VisualCfgEd
 							for (int i=0; i<dGrpList.Count; i++)
 							{
 								DrawCtrlResizeRect(dGrpList[i], g, true, dPanelEndPt, dPanelEndPt);
-								dGrpList[i].Width = t1 + dSelPtToBorderXOSList[i] - dGrpList[i].Left;
+								dGrpList[i].Width = t1 - dSelPtToBorderXOSList[i] - dGrpList[i].Left;
 								dGrpList[i].Visible = true;
 								dGrpList[i].Enabled = true;
 							}
@@ -719,9 +714,6 @@ namespace VisualCfgEd
 						{
 							dGrpEndPt.Y = e.Y;
 						}
-						
-						dGrpEndPt.X= e.X;
-						dGrpEndPt.Y= e.Y;
 
 						DrawCtrlDragRect(dSelectedGrp, g, true, dGrpEndPt, dGrpEndPt);
 
