@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using WindowsControlLibrary1;
 using Xunit;
 
@@ -32,6 +36,31 @@ namespace SPITests
                 Assert.Equal(2, spin.Value);
                 spin.DownButton();
                 Assert.Equal(98, spin.Value);
+            }
+        }
+
+        [Fact]
+        public void TheSpinnersRateAndRateBoxFollowAStepSetByAFunctionKey()
+        {
+            using (SpinnerControl spinner = new SpinnerControl())
+            {
+                // F2 on the spin box: a step of 100, then the spin box is left.
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(spinner.SpinControl, new object[] { new KeyEventArgs(Keys.F2) });
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(spinner.SpinControl, new object[] { EventArgs.Empty });
+                Assert.Equal(100, spinner.Rate);
+                Assert.Equal("100", spinner.RateTBx.Text);
+            }
+        }
+
+        [Fact]
+        public void EachRadioButtonThatInitAddsHasARowAndATextOfItsOwn()
+        {
+            using (RadioGrpCntrl group = new RadioGrpCntrl())
+            {
+                group.Init(2);
+                RadioButton[] buttons = group.Controls[0].Controls.OfType<RadioButton>().ToArray();
+                Assert.Equal(3, buttons.Select(b => b.Top).Distinct().Count());
+                Assert.Equal(3, buttons.Select(b => b.Text).Distinct().Count());
             }
         }
     }

@@ -100,8 +100,10 @@ namespace WindowsControlLibrary1
 			{
 				RadioButton button = new RadioButton();
 				dRbtns.Add(button);
-				// New buttons get no location or text here, so they all sit at the group box's
-				// default position until placed by the caller.
+				// Each new button goes one row below the last, named as the designer names
+				// radioButton1.
+				button.Location = new Point(radioButton1.Left, radioButton1.Top + dRbtns.Count * radioButton1.Height);
+				button.Text = "radioButton" + (dRbtns.Count + 1).ToString();
 				groupBox1.Controls.Add(button);
 			}
 		}

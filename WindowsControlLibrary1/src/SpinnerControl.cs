@@ -66,7 +66,8 @@ namespace WindowsControlLibrary1
 			}
 			get
 			{
-				return dRate;
+				// The spin box's function keys change its step as well.
+				return dSpinControl.Increment;
 			}
 		}
 
@@ -137,6 +138,12 @@ namespace WindowsControlLibrary1
 			dSpinControl.Increment = dRate;
 		}
 
+		private void SpinControl_Leave(object sender, System.EventArgs e)
+		{
+			// The function keys set the spin box's step: the rate box shows it.
+			dRateTBx.Text = Rate.ToString();
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -171,6 +178,7 @@ namespace WindowsControlLibrary1
 			this.dSpinControl.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.dSpinControl.Size = new System.Drawing.Size(120, 20);
 			this.dSpinControl.TabIndex = 0;
+			this.dSpinControl.Leave += new System.EventHandler(this.SpinControl_Leave);
 			// 
 			// dRateTBx
 			// 
