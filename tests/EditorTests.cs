@@ -119,7 +119,7 @@ namespace SPITests
                 Drag(ed.PageOnMouseDown, ed.PageOnMouseUp, page.Thepage, 760, 158, 784, 158);
                 Assert.Equal(404, pnl2.Width);
                 // On Pnl0001, ending above Grp0001 (Left 8, Width 340).
-                Drag(ed.PanelOnMouseDown, ed.PanelOnMouseUp, page.Panels[0].Thepanel, 340, 200, 300, 140);
+                Drag(ed.PanelOnMouseDown, ed.PanelOnMouseUp, page.Panels[0].Thepanel, 350, 220, 300, 140);
                 Drag(ed.PanelOnMouseDown, ed.PanelOnMouseUp, page.Panels[0].Thepanel, 352, 180, 376, 180);
                 Assert.Equal(364, grp.Width);
                 // In Grp0001, ending above ClkDivRBtn1 (Left 8, Width 100).
